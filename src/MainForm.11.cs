@@ -7,10 +7,8 @@ using System.Windows.Forms;
 using ShapeControl;
 using BarcodeLib;
 using Lyquidity.UtilityLibrary.Controls;
-using Excel = Microsoft.Office.Interop.Excel;
 using OrientAbleTextControls;
 using System.Data.OleDb;
-using RulerControl;
 
 namespace RalsaLix
 {

@@ -11,8 +11,6 @@ using RalsaLix.Class_Folder;
 using RalsaLix.Forms;
 using RalsaLix.User_Controls;
 using OrientAbleTextControls;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
 using HorizontalAlignment = System.Windows.Forms.HorizontalAlignment;
 using Label = System.Windows.Forms.Label;
 using PictureBox = System.Windows.Forms.PictureBox;
@@ -238,7 +236,6 @@ namespace RalsaLix
                                                   GradientMode = ctrl.GradientMode,
                                                   RotationAngle = ctrl.RotationAngle,
                                                   ShadowColor = ctrl.ShadowColor,
-                                                  UseGradient = ctrl.UseGradient,
                                                   XOffset = ctrl.XOffset, //* Fill Effect *//
                                                   YOffset = ctrl.YOffset,
                                                   SolidColor = ctrl.SolidColor,
@@ -290,7 +287,6 @@ namespace RalsaLix
                                                    GradientMode = ctrl.GradientMode,
                                                    RotationAngle = ctrl.RotationAngle,
                                                    ShadowColor = ctrl.ShadowColor,
-                                                   UseGradient = ctrl.UseGradient,
                                                    XOffset = ctrl.XOffset, //* Fill Effect *//
                                                    YOffset = ctrl.YOffset,
                                                    SolidColor = ctrl.SolidColor,

@@ -9,18 +9,9 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Resources;
-using Excel;
-using Microsoft.Office.Interop.Excel;
-using PdfSharp;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
-using PdfSharp.Pdf.IO;
 using BarcodeLib;
 using RalsaLix;
 using RalsaLix.Class_Folder;
-using EltetixSingleCardTemplates;
-using EltetixBrotherPrinterManager;
-using EltetixGraphicsDatabaseContainer;
 
 
 

@@ -4,39 +4,22 @@ namespace RalsaLix
 {
     public partial class MainForm : Form
     {
-        public ShapeControl.ShapeControl panel2;
 
-        public ShapeControl.ShapeControl panel3;
 
-        private System.Windows.Forms.ToolStripMenuItem align;
 
-        private System.Windows.Forms.ToolStripMenuItem tsmiLeft;
 
-        private System.Windows.Forms.ToolStripMenuItem tsmiCenter;
 
-        private System.Windows.Forms.ToolStripMenuItem tsmiRight;
 
-        private System.Windows.Forms.ToolStripMenuItem tsmiTop;
 
-        private System.Windows.Forms.ToolStripMenuItem tsmiBottom;
 
-        private System.Windows.Forms.ToolStripMenuItem sendFront;
 
-        private System.Windows.Forms.ToolStripMenuItem sendBack2;
 
-        private System.Windows.Forms.ToolStripMenuItem tsmiSubLeft;
 
-        private System.Windows.Forms.ToolStripMenuItem tsmiSubCenter;
 
-        private System.Windows.Forms.ToolStripMenuItem tsmiSubRight;
 
-        private System.Windows.Forms.ToolStripMenuItem tsmiSubTop;
 
-        private System.Windows.Forms.ToolStripMenuItem tsmiSubBottom;
 
-        private System.Windows.Forms.ToolStripMenuItem tsmiLock1;
 
-        private System.Windows.Forms.ToolStripMenuItem tsmiunlock1;
 
         public System.Windows.Forms.Control SelectedControl;
 

@@ -11,8 +11,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Drawing.Text;
 using BarcodeLib;
-using Excel;
-using RulerControl;
 using ShapeControl2;
 using RalsaLix;
 using OrientAbleTextControls;

@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
-using Excel;
 using RalsaLix.Class_Folder;
 using RalsaLix.CustomControls;
 using OrientAbleTextControls;
@@ -24,7 +23,7 @@ namespace RalsaLix
 			{
                 this.ResetPanels();
                 this.HideIcon();
-                MainForm.EnableUserProfile = false;
+                this.EnableUserProfile = false;
                 this.disposeDataset();
                 OpenFileDialog openFileDialog = new OpenFileDialog();
                 openFileDialog.Filter = "ELTETIX Business Card Maker (Demo)|*.bzm";
@@ -32,7 +31,7 @@ namespace RalsaLix
                 if (dialogResult == DialogResult.OK)
                 {
                     string fileName = openFileDialog.FileName;
-                    MainForm.pathSave = fileName;
+                    this.pathSave = fileName;
                     this.intSave = 1;
                     using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                     {
@@ -95,7 +94,7 @@ namespace RalsaLix
                                 this.panel2.WatermarkFont = item.WatermarkFont;
                                 this.panel2.WatermarkColor = item.WatermarkColor;
                                 this.panel2.WatermarkText = item.WatermarkText;
-                                MainForm.imgfront = item.BackgroundImage;
+                                this.imgfront = item.BackgroundImage;
                                 this.Text = "ELTETIX Business Card Maker (Demo) (" + item.CardName + ")";
                                 this.panel2.CardName = item.CardName;
                                 this.panel2.StoreShapes = item.StoreShapes;
@@ -192,7 +191,7 @@ namespace RalsaLix
                                 this.panel3.WatermarkFont = item.WatermarkFont;
                                 this.panel3.WatermarkColor = item.WatermarkColor;
                                 this.panel3.WatermarkText = item.WatermarkText;
-                                MainForm.imgback = item.BackgroundImage;
+                                this.imgback = item.BackgroundImage;
                                 this.panel3.StoreShapes = item.StoreShapes;
                                 this.panel3.DrawColor = item.DrawColor;
                                 this.panel3.DrawErase = item.DrawErase;
@@ -1207,7 +1206,7 @@ namespace RalsaLix
                                 }
                                 if (this.name1 != -1 || this.title1 != -1 || this.company1 != -1 || this.salagon1 != -1 || this.address1 != -1 || this.state1 != -1 || this.country1 != -1 || this.zip1 != -1 || this.phone1 != -1 || this.email1 != -1 || this.website1 != -1 || this.image1 != -1 || this.fax1 != -1)
                                 {
-                                    MainForm.EnableUserProfile = true;
+                                    this.EnableUserProfile = true;
                                 }
                             }
                         }

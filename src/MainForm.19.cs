@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using PdfSharp.Pdf;
-using PdfSharp.Drawing;
 
 using System.Data.OleDb;
 using System.Drawing.Imaging;
@@ -13,9 +11,6 @@ using OrientAbleTextControls;
 using ShapeControl;
 using ShapeControl2;
 using RalsaLix.Class_Folder;
-using PdfSharp;
-using Excel = Microsoft.Office.Interop.Excel;
-using RulerControl;
 
 
 

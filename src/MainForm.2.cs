@@ -1,11 +1,5 @@
 using RalsaLix.Class_Folder;
-using RalsaLix.Database_Files;
-using RalsaLix.ELTETIX_MessageBox;
-using RalsaLix.Draw_Properties;
 using RalsaLix.Properties;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
-using RulerControl;
 using ShapeControl;
 using System.Collections;
 using System.Collections.Generic;

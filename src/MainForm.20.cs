@@ -14,15 +14,9 @@ using System.Data.OleDb;
 using BarcodeLib;
 using ShapeControl;
 using ShapeControl2;
-using RulerControl2;
 using RalsaLix.CustomControls;
 using RalsaLix.Class_Folder;
-using Microsoft.Office.Interop.Excel;
 
-using Excel = Microsoft.Office.Interop.Excel;
-using PdfSharp;
-using PdfSharp.Pdf;
-using PdfSharp.Drawing;
 
 using OrientAbleTextControls;
 
@@ -31,37 +25,22 @@ namespace RalsaLix
 {
     public partial class MainForm : Form
     {
-        private ToolStripMenuItem tsmiUndo;
-        private ToolStripMenuItem tsmiRedo;
 
-        public ShapeControl.ShapeControl panel2;
-        public ShapeControl.ShapeControl panel3;
 
-        private ToolStripButton undo2;
-        private ToolStripButton redo2;
-        private ToolStripButton undo1;
-        private ToolStripButton redo1;
 
-        private System.Windows.Forms.TabControl tabControlPanel2;
 
-        public System.Windows.Forms.Control SelectedControl = null;
 
-        private PickBox obj = null;
 
         
         /// <summary>
         /// These hold front-side snapshots, where each list is one full state of panel2 and its
         /// children. 20 is only the starting capacity, and the stacks can grow past it.
         /// </summary>
-        Stack<System.Collections.Generic.List<RalsaLix.Class_Folder.Class2>> undoctrl = new Stack<System.Collections.Generic.List<RalsaLix.Class_Folder.Class2>>(20);
-        Stack<System.Collections.Generic.List<RalsaLix.Class_Folder.Class2>> redoctrl = new Stack<System.Collections.Generic.List<RalsaLix.Class_Folder.Class2>>(20);
 
         /// <summary>
         /// These are the back side's stacks, which are kept apart from the front side's so each
         /// side's undo history is independent.
         /// </summary>
-        Stack<System.Collections.Generic.List<RalsaLix.Class_Folder.Class2>> undoctrl2 = new Stack<System.Collections.Generic.List<RalsaLix.Class_Folder.Class2>>(20);
-        Stack<System.Collections.Generic.List<RalsaLix.Class_Folder.Class2>> redoctrl2 = new Stack<System.Collections.Generic.List<RalsaLix.Class_Folder.Class2>>(20);
 
         /// <summary>
         /// Redo click

@@ -10,21 +10,8 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Windows.Forms;
 using BarcodeLib;
-using CuttingTool;
-using RalsaLix.DAO;
-using RalsaLix.Generator;
-using RalsaLix.LightRuler;
-using RalsaLix.MailMerge_Datasource;
-using RalsaLix.MailMergeInformation;
-using RalsaLix.StandardLabels;
-using Excel;
-using OfficeConverter;
-using PdfSharp;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
 using Label = System.Windows.Forms.Label;
 using MessageBox = System.Windows.Forms.MessageBox;
-using Microsoft.Office.Interop.Excel;
 using Microsoft.VisualBasic;
 
 namespace RalsaLix

@@ -9,15 +9,10 @@ using System.Collections.Generic;
 using System.Drawing.Drawing2D;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Drawing.Printing;
-using Microsoft.Office.Interop.Excel;
-using CaptionedPictureBoxApp;
 using System.Drawing.Imaging;
 using RalsaLix.CustomControls;
 using OrientAbleTextControls;
-using BitmapToVector;
 using RalsaLix.Class_Folder;
-using PdfSharp.Pdf;
-using PdfSharp.Drawing;
 namespace RalsaLix
 {
     public partial class MainForm : Form

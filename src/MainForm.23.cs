@@ -9,15 +9,8 @@ namespace RalsaLix
     using System.IO;
     using System.Windows.Forms;
     using System.Runtime.Serialization.Formatters.Binary;
-    using ArrowControl;
-    using ShapeControl2;
 
-    using ShapeContainer;
     using OrientAbleTextControls;
-    using CommonClasses;
-    using PdfSharp.Pdf;
-    using PdfSharp.Drawing;
-    using PdfSharp.Pdf.IO;
    
     using RalsaLix;
     using Color = System.Drawing.Color;

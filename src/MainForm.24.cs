@@ -1,12 +1,5 @@
-using ApplyLayout;
-using Binding;
-using BusinessCardControl;
-using BusinessCardControl.CustomControl;
 using RalsaLix.Class_Folder;
 using RalsaLix.CustomControls;
-using Excel;
-using PdfSharp;
-using RulerControl;
 using ShapeControl;
 using ShapeControl2;
 using System;

@@ -7,12 +7,10 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Drawing.Drawing2D;
 using RalsaLix.Class_Folder;
-using Excel;
 using System.Diagnostics;
 using System.Runtime.Serialization.Formatters.Binary;
 using RalsaLix.Forms;
 using RalsaLix.CustomControls;
-using Microsoft.Office.Interop.Excel;
 using System.Net.NetworkInformation;
 
 namespace RalsaLix

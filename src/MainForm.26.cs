@@ -1,7 +1,6 @@
 using RalsaLix.Class_Folder;
 using RalsaLix.Forms;
 using RalsaLix.User_Controls;
-using Excel;
 using Lyquidity.UtilityLibrary.Controls;
 using Microsoft.Win32;
 using System;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using Excel;
 using Microsoft.Win32;
 
 namespace RalsaLix

@@ -10,8 +10,6 @@ using ShapeControl;
 using OrientAbleTextControls;
 using RalsaLix.CustomControls;
 using HatchStyleComboBox;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.InteropServices.ComTypes;
 using BarcodeLib;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using RalsaLix.Class;
 using ShapeControl;
 using RalsaLix.Forms;
 using RalsaLix.CustomControls;
@@ -678,7 +677,6 @@ namespace RalsaLix
             }
         }
 
-        bool customShapes = false;
 
 
 

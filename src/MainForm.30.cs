@@ -8,7 +8,6 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using RalsaLix.Forms;
 using BarcodeLib;
-using RulerControl;
 
 namespace RalsaLix
 {

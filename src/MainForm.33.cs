@@ -40,9 +40,9 @@ namespace RalsaLix
                 string file = Path.GetTempPath() + "\\" + "tinkutemp" + ".bzm";
                 FileStream fs = new FileStream(file, FileMode.Open, FileAccess.Read);
                 BinaryFormatter formatter = new BinaryFormatter();
-                List<ClassGroup> retrievedProperties = (List<ClassGroup>)formatter.Deserialize(fs);
+                List<Class2> retrievedProperties = (List<Class2>)formatter.Deserialize(fs);
 
-                foreach (ClassGroup tempProperties in retrievedProperties)
+                foreach (Class2 tempProperties in retrievedProperties)
                 {
 
                     if (tempProperties.controlName == "shapecontrol" && check != false)
@@ -678,7 +678,7 @@ namespace RalsaLix
                     }
                     else if (tempProperties.controlName == "LineControl" && check != false)
                     {
-                        LineControl.LineControl LineControl = new LineControl.LineControl();
+                        LineControl LineControl = new LineControl();
                         this.obj.WireControl(LineControl);
                         LineControl.TabIndex = tempProperties.TabIndexControl;
                         LineControl.LockControl = tempProperties.LockControl;
@@ -704,7 +704,7 @@ namespace RalsaLix
                     }
                     else if (tempProperties.controlName == "LineControl" && check != true)
                     {
-                        LineControl.LineControl Linecontrol2 = new LineControl.LineControl();
+                        LineControl Linecontrol2 = new LineControl();
                         this.obj.WireControl(Linecontrol2);
                         Linecontrol2.TabIndex = tempProperties.TabIndexControl;
                         Linecontrol2.LockControl = tempProperties.LockControl;
@@ -758,7 +758,7 @@ namespace RalsaLix
                                 {
                                     ctrl.Size = new Size(ctrl.Width + (int)(ctrl.Width * wZdif / 100), ctrl.Height + (int)(ctrl.Height * hZdif / 100));
                                 }
-                                if (ctrl is RalsaLix.OrientAbleTextControls.OrientedTextLabel)
+                                if (ctrl is OrientAbleTextControls.OrientedTextLabel)
                                 {
                                     ctrl.Font = new Font(ctrl.Font.FontFamily, Math.Min(ctrl.Width / 2, ctrl.Height / 2), FontStyle.Regular);
                                 }
@@ -794,7 +794,7 @@ namespace RalsaLix
                                 {
                                     ctrl.Size = new Size(ctrl.Width + (int)(ctrl.Width * wZdif / 100), ctrl.Height + (int)(ctrl.Height * hZdif / 100));
                                 }
-                                if (ctrl is RalsaLix.OrientAbleTextControls.OrientedTextLabel)
+                                if (ctrl is OrientAbleTextControls.OrientedTextLabel)
                                 {
                                     ctrl.Font = new Font(ctrl.Font.FontFamily, Math.Min(ctrl.Width / 2, ctrl.Height / 2), FontStyle.Regular);
                                 }

@@ -4,9 +4,6 @@ using System.Windows.Forms;
 using RalsaLix.User_Controls;
 using System.Drawing.Printing;
 using Lyquidity.UtilityLibrary.Controls;
-using PdfSharp;
-using PdfSharp.Pdf;
-using PdfSharp.Drawing;
 
 namespace RalsaLix
 {
@@ -149,7 +146,7 @@ namespace RalsaLix
                 rulerControl2.DivisionMarkFactor = 5;
                 rulerControl2.Divisions = 7;
                 rulerControl2.ForeColor = System.Drawing.Color.Black;
-                rulerControl2.Location = new System.Drawing.Point(0, panel2.Location.X);
+                rulerControl2.Location = new System.Drawing.Point(0, panel2.Location.Y);
                 rulerControl2.MajorInterval = 1;
                 rulerControl2.MiddleMarkFactor = 3;
                 rulerControl2.Name = "rulerControl2";

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Collections.Generic;
 using System.Linq;
-using Excel;
 using System.Reflection.Emit;
-using RalsaLix.ELTETIX_DesignControl;
 using RalsaLix.Class_Folder;
 namespace RalsaLix
 {

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 
 using ShapeControl;
 using CtrlCloneTst;
-using VisitingCardMaker.CustomControls;
-using VisitingCardMaker.Properties;
 using RalsaLix.Properties;
 using RalsaLix.Forms;
 using RalsaLix.CustomControls;
@@ -13,7 +11,6 @@ using RalsaLix.CustomControls;
 using BarcodeLib;
 using System.Drawing.Printing;
 using System.Drawing.Imaging;
-using VisitingCardMaker.OtherForms;
 
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;

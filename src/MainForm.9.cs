@@ -9,10 +9,8 @@ using Microsoft.Win32;
 using System.Security.Principal;
 using System.Data.OleDb;
 using System.Drawing.Drawing2D;
-using Excel = Microsoft.Office.Interop.Excel;
 using ShapeControl;
 using ShapeControl2;
-using PdfSharp;
 using OrientAbleTextControls;
 using RalsaLix.CustomControls;
 using RalsaLix;
@@ -26,9 +24,6 @@ namespace RalsaLix
         
         #region DECLARATIONS
 
-        public ShapeControl.ShapeControl panel2;
-        public ShapeControl.ShapeControl panel3;
-        private PickBox obj;
 
         #endregion
         #region events
@@ -650,7 +645,6 @@ namespace RalsaLix
             catch
             { }
         }
-        private ToolStripButton paste;
 
         /// <summary>
         /// Cut records the current zoom index in IndexCount so that paste can rescale the copy. It
@@ -801,12 +795,9 @@ namespace RalsaLix
             }
         }
 
-        public ToolStripComboBox comboBox1;
-        public Control SelectedControl;
         /// <summary>
         /// This is 0 until the first successful cut. Paste does nothing while it is 0.
         /// </summary>
-        public int copyenable = 0;
         #endregion
     }
 }

@@ -8,56 +8,18 @@ using OrientAbleTextControls;
 using ShapeControl;
 using ShapeControl2;
 using System.Drawing.Printing;
-using Excel;
-using RalsaLix.UserControls;
-using RalsaLix.CustomMessBox;
-using RulerControl;
 
 namespace RalsaLix
 {
     public partial class MainForm : Form
     {
         #region Variable Declarations
-        private ToolStripMenuItem cutToolStripMenuItem;
-        private ToolStripMenuItem copyToolStripMenuItem;
-        private ToolStripMenuItem pasteToolStripMenuItem;
-        private SplitContainer splitContainer2Left;
-        private ContextMenuStrip contextMenuStrip1;
-        public ShapeControl.ShapeControl panel2;
-        public ShapeControl.ShapeControl panel3;
-        private ToolStripMenuItem deleteToolStripMenuItem;
-        private Label lblTitleProperties;
-        private TabControl tabControlText;
-        private TabControl tabControlFontShape;
-        private TabControl tabControlPictureBox;
-        private Label lblImgErrorMsg;
-        private ComboBox cmbImgDataSource;
-        private ComboBox cmbImgDataSet;
-        private TabControl tabControlPanel2;
-        private TabControl tabControlShape;
-        private ShapeControl.ShapeControl picPanel2Img1;
-        private ShapeControl.ShapeControl picPanel2Img2;
-        private ShapeControl.ShapeControl picPanel2Img0;
-        private ShapeControl.ShapeControl picPanel2Img4;
-        private ShapeControl.ShapeControl picPanel2Img3;
-        private TabControl tabControlLine;
-        private Label lblBarcodeDisplay;
-        private TabControl tabControlCustomShapes;
-        public Control SelectedControl;
-        private Image imgback;
-        private Image imgfront;
-        int iScheme;
-        public int copyenable;
-        ShapeControl.ShapeControl ctrlPanel;
         LabelTransparent labelTransparent1;
         OrientedTextLabel shapeFont;
         RalsaLix.CustomControls.CustomControl shapeCustom;
         ShapeControl2.ShapeControl2 shapePicture;
         LineControl ctrlLine;
-        PickBox obj;
-        private Bitmap[] ListBitmapFront;
 
-        private Bitmap[] ListBitmapBack;
         #endregion
         #region Method
 

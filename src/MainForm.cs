@@ -1,10 +1,6 @@
-using RalsaLix.Class;
 using RalsaLix.CustomControls;
-using RalsaLix.Library;
 using Lyquidity.UtilityLibrary.Controls;
 using OrientAbleTextControls;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
 using ShapeControl;
 using ShapeControl2;
 using System;
@@ -803,15 +799,6 @@ namespace RalsaLix
 		int imgWidth = 0;
 		int imgHeight = 0;
 		/// <summary>
-		/// This is a field, not a property, and its initializer runs once per MainForm. C# runs
-		/// instance field initializers before the base Form constructor and before any constructor
-		/// body. So it holds whatever prjClass.ctrlControl was at that moment. Later assignments to
-		/// prjClass.ctrlControl do not reach it, and assigning to it does not change
-		/// prjClass.ctrlControl. The "as" cast gives null when the source is null or is not a
-		/// Control.
-		/// </summary>
-		public System.Windows.Forms.Control SelectedControl = prjClass.ctrlControl as System.Windows.Forms.Control;
-		/// <summary>
 		/// These thirteen ints all start at 0, the same count as each of the label blocks below.
 		/// </summary>
 		int column1Add = 0;
@@ -1015,30 +1002,8 @@ namespace RalsaLix
 		#endregion
 
 		#region Properties
-		/// <summary>
-		/// Despite the region name, these are fields, not properties. Each initializer runs once
-		/// per form, before the Form base constructor and so before any designer control exists,
-		/// and reads prjClass as it stands then. Each "as" cast yields null when its source is null
-		/// or is not that type. So any of these may be null and needs a check before a member is
-		/// used.
-		/// </summary>
-		private LabelTransparent labelTransparent1 = prjClass.ctrlControl as LabelTransparent;
-		/// <summary>
-		/// This line and the next read prjClass.selectedcontrol, while the casts around them read
-		/// prjClass.ctrlControl. The two groups can therefore refer to different objects.
-		/// </summary>
-		private OrientedTextLabel shapeFont = prjClass.selectedcontrol as OrientedTextLabel;
-		private CustomControls.CustomControl shapeCustom = prjClass.selectedcontrol as CustomControls.CustomControl;
-		private ShapeControl2.ShapeControl2 shapePicture = prjClass.ctrlControl as ShapeControl2.ShapeControl2;
-		private LineControl ctrlLine = prjClass.ctrlControl as LineControl;
-		private DataSet ds = prjClass.ds;
-		/// <summary>
-		/// bool is a value type, so these two fields keep the value read at construction. Later
-		/// changes to prjClass.datasetrepeat or prjClass.allow are not seen here, and setting these
-		/// fields does not write back to prjClass.
-		/// </summary>
-		bool datasetrepeat = prjClass.datasetrepeat;
-		bool allow = prjClass.allow;
+		private DataSet ds;
+		bool datasetrepeat;
 		private bool _enableUserPProfile = false;
 		/// <summary>
 		/// decimal is the type of NumericUpDown.Value, and both fields are 0 until assigned.

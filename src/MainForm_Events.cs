@@ -6,39 +6,14 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using BarcodeLib;
 using System.Xml.Serialization;
-using RalsaLix.GLOBALCLASSES;
 using System.Data.OleDb;
 
 namespace RalsaLix
 {
     public partial class MainForm : Form
     {
-        ToolStripMenuItem tsmiUndo;
-        ToolStripMenuItem tsmiRedo;
-        ToolStripMenuItem cutToolStripMenuItem;
-        ToolStripMenuItem copyToolStripMenuItem;
-        ToolStripMenuItem pasteToolStripMenuItem;
-        SplitContainer splitContainer2Left;
 
-        public ShapeControl.ShapeControl panel2;
-        public ShapeControl.ShapeControl panel3;
-        ToolStripMenuItem deleteToolStripMenuItem;
 
-        ToolStripMenuItem tsmi75;
-        ToolStripButton button1;
-        ToolStripButton btnBack;
-        TextBox txtTextWrite;
-        ListBox cmbPanel2StanderdSize;
-        NumericUpDown numericPanel2Width;
-        Label lblStanderdSize;
-        ComboBox cmbPanel2CardType;
-        NumericUpDown numericPanel2Height;
-        ComboBox cmbPanel2ImageFillas;
-        public ToolStripComboBox comboBox1;
-        TextBox txtCardname;
-        Button btnGetSizeFromPrinter;
-        public int copyenable;
-        private bool _enableUserPProfile = false;
         public bool EnableUserProfile
         {
             set { _enableUserPProfile = value; }
@@ -653,10 +628,5 @@ namespace RalsaLix
 
 
 
-        decimal height;
-        decimal width;
-        int x;
-        DataTable _finalTable;
-        ShapeControl.ShapeControl ctrlPanel;
     }
 }

@@ -73,7 +73,7 @@ namespace RalsaLix.Class_Folder
         /// and the ShapeType2 constructor sets RotateAngle2.
         /// </summary>
         public double RotationAngle { get; set; }
-        public Orientation TextOrientation { get; set; }
+        public OrientAbleTextControls.Orientation TextOrientation { get; set; }
         public Direction TextDirection { get; set; }
         public Color ShapeColor { get; set; }
         public RalsaLix.CustomControls.ShapeType2 Shapetype2 { get; set; }
@@ -465,7 +465,7 @@ namespace RalsaLix.Class_Folder
             Color shadowcolor, int borderwidth, Color bordercolor, DashStyle borderstyle, LinearGradientMode gradientmode,
             bool usegrident, Color centercolor, Color surroundcolor, Color backcolor, Font font, string parent, System.Drawing.Point location, string controlname,
             string text, int width, int height, bool usetransparent, double rotationangle,
-            Orientation textorientation, Direction textdirection, Color forecolor, Border3DStyle BorderStyleLabel, bool autosize)
+            OrientAbleTextControls.Orientation textorientation, Direction textdirection, Color forecolor, Border3DStyle BorderStyleLabel, bool autosize)
         {
             this.TabIndexControl = tabIndex;
             this.DataSetName2 = datasetname2;

@@ -67,6 +67,7 @@ namespace RalsaLix.Class_Folder
         			{
             						System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
         			}
+			catch (ArgumentException) { } // not a COM object (the Excel stand-in): nothing to release
 			finally
 			{
 					GC.Collect();
@@ -119,7 +120,7 @@ namespace RalsaLix.Class_Folder
 			for (int row = 1; row <= countrow; row++)
 			{				
 			    int rowval = view.Rows.Add();
-			      for (int col = 1; col <= 12; col++)
+			      for (int col = 1; col <= columncount; col++)
 			        {			
 			       		view[col-1, rowval].Value = (d.Cells[row, col] as EX.Range).Value2;
 			         }

@@ -5,8 +5,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
-using HatchStyleComboBox;
-using ShapeControl;
 
 namespace RalsaLix.Forms
 {
@@ -269,6 +267,40 @@ namespace RalsaLix.Forms
             catch
             {
             }
+        }
+
+        /// <summary>
+        /// Next on the size step: moves on to the background step, laid out as button15_Click
+        /// returns to it.
+        /// </summary>
+        private void btnFinish_Click(object sender, EventArgs e)
+        {
+            this.button15_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Finish of the "without wizard" path: creates a blank card in the main form from
+        /// numericUpDown4/5, comboBox3 and comboBoxStanderdSize2, as btnFinal_Click does for the
+        /// wizard, and closes.
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                MainForm obj_Mainform = MainForm.mainobj;
+                obj_Mainform.textBox1.Text = textBox1.Text.Trim();
+                obj_Mainform.numericUpDown2.Value = numericUpDown4.Value;
+                obj_Mainform.numericUpDown3.Value = numericUpDown5.Value;
+                obj_Mainform.radioButton3.Checked = radioButton3.Checked;
+                obj_Mainform.radioButton4.Checked = radioButton4.Checked;
+                obj_Mainform.radioButton5.Checked = radioButton5.Checked;
+                obj_Mainform.panel2.Rotate = comboBox3.SelectedIndex;
+                obj_Mainform.panel2.RotateAngle = comboBoxStanderdSize2.SelectedIndex;
+                obj_Mainform.newcard();
+                obj_Mainform.new2();
+            }
+            catch { }
+            this.Close();
         }
 
         private void button11_Click(object sender, EventArgs e)

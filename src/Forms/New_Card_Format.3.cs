@@ -100,11 +100,11 @@ namespace RalsaLix.Forms
                                 if (obj_Mainform.panel2.Visible)
                                 {
                                     // The loaded image is used only while textBox4 still holds the
-                                    // path stored in pathOfImageFile. The library image is used
+                                    // path stored in str. The library image is used
                                     // only for the literal text "Image from Library". Any other
                                     // text sets no background image, yet the wizard still closes
                                     // because textBox4 is not empty.
-                                    if (textBox4.Text == pathOfImageFile)//Use to fill back ground2 image
+                                    if (textBox4.Text == str)//Use to fill back ground2 image
                                     {
                                         if (img != null)
                                         {

@@ -1,12 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
-using RalsaLix.App_Code;
-using PdfSharp;
-using PdfSharp.Pdf;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf.IO;
 using System.Drawing.Printing;
 using RalsaLix.Forms;
 namespace RalsaLix.Forms

@@ -294,7 +294,7 @@ namespace RalsaLix.Forms
 					string extension = System.IO.Path.GetExtension(openFileDialog.FileName);
 					if (extension.Equals(".xls", System.StringComparison.OrdinalIgnoreCase) || extension.Equals(".xlsx", System.StringComparison.OrdinalIgnoreCase))
 					{
-						ELTETIX_Rich_Snippet_Generator.ListSelectionFromExcel listSelectionFromExcel = new ELTETIX_Rich_Snippet_Generator.ListSelectionFromExcel(this);
+						ListSelectionFromExcel listSelectionFromExcel = new ListSelectionFromExcel(this);
 						listSelectionFromExcel.textBox1.Text = openFileDialog.FileName;
 						listSelectionFromExcel.textBox3.Text = "NewCardFormat";
 						listSelectionFromExcel.ShowDialog();

@@ -9,6 +9,35 @@ namespace RalsaLix.Forms
 {
     public partial class New_Card_Format : Form
     {
+        private System.Data.DataTable _dtOrg;
+        private PageSettings currentSetting = new PageSettings();
+        private PageSetupDialog PageDlg;
+        private string profilePrinter = "";
+        private Image img;
+        // Set with textBox4.Text = "Image from Library" by Background_Image_Library.
+        public Image imgFromLibrary;
+        private Image imgTemplate;
+        private Image imgfromExcel;
+        private string str;
+        private Font watermarkFont = new System.Drawing.Font("Microsoft Sans Serif", 8F, FontStyle.Regular);
+        private Color watermarkColor = Color.Black;
+        private int x;
+        private int y;
+
+        public New_Card_Format()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The Excel table; ListSelectionFromExcel sets it before closing with OK.
+        /// </summary>
+        public System.Data.DataTable dtORG
+        {
+            get { return _dtOrg; }
+            set { _dtOrg = value; }
+        }
+
         #region For Tab Two.......
         #region       To Select Background Color to the Shape.......
         /// <summary>
@@ -33,6 +62,64 @@ namespace RalsaLix.Forms
                     shapeControl1.SelectColor = SolidColor.Color;
                     shapeControl1.Invalidate();      // Repaint the shape control
                     shapeControl2.SelectColor = SolidColor.Color;
+                    shapeControl2.Invalidate();
+                }
+            }
+            catch { }
+        }
+        /// <summary>
+        /// Event for select the Solid color to the shape of Front/Back.
+        /// </summary>
+        private void radioButtonSolidColor_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (radioButtonSolidColor.Checked)
+                {
+                    // As in the other modes, the swatch is read from the shape first, so switching
+                    // back to solid restores the previous colour.
+                    textBoxOne.BackColor = shapeControl1.SelectColor;
+
+                    btnLibraryImage.Enabled = false;
+                    btnPenColor.Enabled = false;
+                    btnSelectColor.Enabled = true;
+                    btnSelectPath.Enabled = false;
+                    btnStartColor.Enabled = false;
+                    btnEndColor.Enabled = false;
+                    btnBackgroundColor.Enabled = false;
+
+                    comboBox2.Enabled = false;
+                    labelOne.Enabled = true;
+                    labelTwo.Enabled = false;
+                    labelThree.Enabled = false;
+                    labelFour.Enabled = false;
+                    labelSix.Enabled = false;
+                    labelSeven.Enabled = false;
+                    labelEight.Enabled = false;
+                    textBoxTwo.BackColor = Color.White;
+                    textBox3.BackColor = Color.White;
+                    textBox5.BackColor = Color.White;
+                    textBox6.BackColor = Color.White;
+                    comboBox2.SelectedIndex = -1;
+
+                    //shape one...
+                    shapeControl1.SolidColor = true;
+                    shapeControl1.UseGradient = false;
+                    shapeControl1.Style = false;
+                    shapeControl1.SelectImage = false;
+                    shapeControl1.Image = null;
+                    shapeControl1.BackgroundImage = null;
+                    shapeControl1.SelectColor = textBoxOne.BackColor;
+                    shapeControl1.Invalidate();
+
+                    //shape two
+                    shapeControl2.SolidColor = true;
+                    shapeControl2.UseGradient = false;
+                    shapeControl2.Style = false;
+                    shapeControl2.SelectImage = false;
+                    shapeControl2.Image = null;
+                    shapeControl2.BackgroundImage = null;
+                    shapeControl2.SelectColor = textBoxOne.BackColor;
                     shapeControl2.Invalidate();
                 }
             }

@@ -1,9 +1,7 @@
 namespace RalsaLix.Forms
 {
-    using BarcodeLib;
     using RalsaLix;
     using RalsaLix.Class_Folder;
-    using ShapeControl;
     using System;
     using System.Collections.Generic;
     using System.Data.OleDb;

@@ -2,21 +2,11 @@ using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using ShapeControl;
 
 namespace RalsaLix.Forms
 {
     public partial class Print : Form
     {
-        #region Declaration
-        private ShapeControl.ShapeControl _panel2;
-        public ShapeControl.ShapeControl panel2
-        {
-            get { return _panel2; }
-            set { _panel2 = value; }
-        }
-        #endregion
-
         #region Check paper size and card size
         /// <summary>
         /// Warns when the card, times the number of sides, plus the cell margin does not fit the
@@ -441,8 +431,8 @@ namespace RalsaLix.Forms
                             paaperWidthForLoop = paperWidthValidate;
                         }
                         #region Panel
-                        heightPanel = panel2.CardHeight;
-                        widthPanel = panel2.CardWidth;
+                        heightPanel = (double)panel2.CardHeight;
+                        widthPanel = (double)panel2.CardWidth;
 
                         t = PageDlg.PageSettings.Margins.Top;
                         l = PageDlg.PageSettings.Margins.Left;

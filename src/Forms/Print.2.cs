@@ -6,7 +6,6 @@ using Microsoft.Win32;
 using System.Drawing.Printing;
 using System.Data.SqlClient;
 using System.IO;
-using RalsaLix.Properties;
 using BarcodeLib;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
@@ -1546,7 +1545,7 @@ namespace RalsaLix.Forms
                                     y = X0Y0.Y;
                                     // The gap between a front and its own back is CellMargin. The
                                     // gap after the back uses verticalmargin.
-                                    x += MainPanelwidth - rightMinus + CellMargin;
+                                    x += MainPanelwidth - rightMinus + (float)CellMargin;
                                 }
                                 catch 
                                 { 
@@ -1560,7 +1559,7 @@ namespace RalsaLix.Forms
                             // that back card only.
                             if (x > x2)
                             {
-                                y += MainPanelheight - bottomMinus + CellMargin;
+                                y += MainPanelheight - bottomMinus + (float)CellMargin;
                                 x = Convert.ToInt32(l);
                                 // This is the only place flip180Image becomes non-zero. It is
                                 // reset to 0 at the top of every card and again before this test.
@@ -1618,7 +1617,7 @@ namespace RalsaLix.Forms
 
                                     // After the back, the gap to the next card is verticalmargin,
                                     // unlike the CellMargin between the two sides.
-                                    x += MainPanelwidth - rightMinus + verticalmargin;
+                                    x += MainPanelwidth - rightMinus + (float)verticalmargin;
                                 }
                                 catch 
                                 { 
@@ -1631,7 +1630,7 @@ namespace RalsaLix.Forms
                             // left margin l.
                             if (x > x2 - MainPanelwidth - CellMargin)
                             {
-                                y += MainPanelheight - bottomMinus + horizontalmargin;
+                                y += MainPanelheight - bottomMinus + (float)horizontalmargin;
                                 x = Convert.ToInt32(l);
                             }
                         }

@@ -1,5 +1,4 @@
 using System;
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
@@ -8,9 +7,6 @@ using ShapeControl;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
-using PdfSharp;
-using PdfSharp.Pdf;
-using PdfSharp.Drawing;
 
 namespace RalsaLix.Forms
 {
@@ -450,6 +446,28 @@ namespace RalsaLix.Forms
                 pe.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(x * (131.25f / 126.0f), y * (131.25f / 126.0f), panel2.Width, panel2.Height), strformatDemo);
                 pe.Graphics.ResetTransform();
                 pe.Graphics.ScaleTransform(S_X, S_Y);
+            }
+        }
+
+        /// <summary>
+        /// Builds the card's outline in the panel's shape at the current card position (x, y),
+        /// the same shapes the print border uses. PanelPrint clips the card to it, and the
+        /// preview strokes it as the border.
+        /// </summary>
+        private void updateOutline(ref GraphicsPath outline, ShapeType shape, int width, int height)
+        {
+            Rectangle rect = new Rectangle((int)x, (int)y, width, height);
+            if (shape == ShapeType.RoundedRectangle)
+            {
+                outline = CursorTest.Create(rect, width > 60 && height > 60 ? 30 : 10);
+            }
+            else if (shape == ShapeType.Ellipse)
+            {
+                outline.AddEllipse(rect);
+            }
+            else
+            {
+                outline.AddRectangle(rect);
             }
         }
     }

@@ -4,7 +4,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Drawing.Text;
 using System.Windows.Forms;
-using ShapeControl;
 using OrientAbleTextControls;
 
 namespace RalsaLix.Forms

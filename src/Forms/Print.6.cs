@@ -8,8 +8,6 @@ using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Drawing.Imaging;
 using RalsaLix.Class_Folder;
-using BarcodeLib;
-using RulerControl;
 
 /// <summary>
 /// The Forms namespace contains classes which creates all the GUI components.
@@ -176,8 +174,8 @@ namespace RalsaLix.Forms
                                 paaperWidthForLoop = paperWidthValidate;
                             }
 
-                            heightPanel = panel2.CardHeight;
-                            widthPanel = panel2.CardWidth;
+                            heightPanel = (double)panel2.CardHeight;
+                            widthPanel = (double)panel2.CardWidth;
 
                             //Margin
                             t = currentSetting.Margins.Top;
@@ -291,8 +289,8 @@ namespace RalsaLix.Forms
                             paaperWidthForLoop = paperWidthValidate;
                         }
 
-                        heightPanel = panel2.CardHeight;
-                        widthPanel = panel2.CardWidth;
+                        heightPanel = (double)panel2.CardHeight;
+                        widthPanel = (double)panel2.CardWidth;
 
                         //Margin
                         t = currentSetting.Margins.Top;

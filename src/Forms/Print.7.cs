@@ -2,10 +2,7 @@
 
 using RalsaLix;
 using RalsaLix.Forms;
-using RalsaLix.Properties;
 
-using PdfSharp.Drawing;
-using PdfSharp.Drawing.Layout;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -13,7 +10,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using Excel = Microsoft.Office.Interop.Excel;
 using D = System.Drawing;
 using BarcodeLib;
 

@@ -779,5 +779,101 @@ namespace RalsaLix.Forms
             }
             catch { }
         }
+
+        /// <summary>
+        /// Start-up work the handlers rely on: this form becomes printObj, the Default print
+        /// profile is written when missing, the printer and profile lists are filled, spreadsheet
+        /// mode is on when the merge table has rows, and checking the front side (which counts
+        /// the cards) and selecting the first profile fill the rest of the form.
+        /// </summary>
+        private void Print_Load(object sender, EventArgs e)
+        {
+            printObj = this;
+            try
+            {
+                string pathFormat = Application.StartupPath + "\\Formats\\";
+                Directory.CreateDirectory(pathFormat);
+                if (!File.Exists(pathFormat + "Default Print Profile.drp"))
+                {
+                    // Same record the profile handlers write and read: a list holding one Class2
+                    // with the settings, the profile name and the printer name. Margins start at
+                    // zero as in every new setting here.
+                    PageSettings setting = new PageSettings();
+                    setting.Margins = new Margins(0, 0, 0, 0);
+                    List<Class2> li = new List<Class2>();
+                    li.Add(new Class2(setting, "Default Print Profile", setting.PrinterSettings.PrinterName));
+                    // Serialized in memory first, so a failure leaves no broken file behind.
+                    MemoryStream str = new MemoryStream();
+                    new BinaryFormatter().Serialize(str, li);
+                    File.WriteAllBytes(pathFormat + "Default Print Profile.drp", str.ToArray());
+                }
+            }
+            catch { }
+            try
+            {
+                allow = false;
+                foreach (string printer in PrinterSettings.InstalledPrinters)
+                {
+                    cmbPrinter.Items.Add(printer);
+                }
+                allow = true;
+                listBoxPrintProfile.Items.Add("Default Print Profile");
+                foreach (string file in GetFileNames2(Application.StartupPath + "\\Formats\\", "*"))
+                {
+                    if (file != "Default Print Profile")
+                    {
+                        listBoxPrintProfile.Items.Add(file);
+                    }
+                }
+                checkBox1.Enabled = checkBox1.Checked = _finalTable != null && _finalTable.Rows.Count > 0;
+                checkFrontSide.Checked = true;
+                listBoxPrintProfile.SelectedIndex = 0;
+            }
+            catch { }
+        }
+
+        /// <summary>
+        /// Bare names of the files in path that match filter, in the order GetFiles gives them.
+        /// </summary>
+        private static string[] GetFileNames(string path, string filter)
+        {
+            string[] names = Directory.GetFiles(path, filter);
+            for (int k = 0; k < names.Length; k++)
+            {
+                names[k] = Path.GetFileName(names[k]);
+            }
+            return names;
+        }
+
+        /// <summary>
+        /// Print profile names: the file names in path without folder and ".drp", as the list
+        /// shows them and the handlers rebuild the path from them.
+        /// </summary>
+        private string[] GetFileNames2(string path, string filter)
+        {
+            string[] names = Directory.GetFiles(path, filter);
+            for (int k = 0; k < names.Length; k++)
+            {
+                names[k] = Path.GetFileNameWithoutExtension(names[k]);
+            }
+            return names;
+        }
+
+        /// <summary>
+        /// Reads a data list as one column named "First", one row per line with a trailing '\r'
+        /// trimmed; table name and delimiter are not used. Empty lines are dropped.
+        /// </summary>
+        private DataSet BuildDataSet(string fileName, string TableName, string delimiter)
+        {
+            DataSet ds = new DataSet();
+            DataTable dt = new DataTable();
+            dt.Columns.Add("First");
+            foreach (string row in File.ReadAllText(fileName).Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                dt.Rows.Add(new object[] { row.TrimEnd('\r') });
+            }
+            ds.Tables.Add(dt);
+            return ds;
+        }
     }
 }

@@ -1,6 +1,5 @@
 namespace RalsaLix.Forms
 {
-    using ShapeControl;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

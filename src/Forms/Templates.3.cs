@@ -8,16 +8,8 @@ using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Windows.Forms;
-using BarcodeLib;
-using RalsaLix.CustomControls;
 using RalsaLix.Class_Folder;
 using RalsaLix.Forms;
-using RalsaLix.Messages_form;
-using RalsaLix.Code_Generator;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
-using ShapeControl2;
-using OrientAbleTextControls;
 namespace RalsaLix.Forms
 {
 	public partial class Templates : Form
@@ -2712,7 +2704,7 @@ namespace RalsaLix.Forms
 								}
 								else if (i == 23 && labelTransparent.Text == "INSURANCE")
 								{
-									labelTransparent.Name = "slogan";
+									labelTransparent.Name = "salagon";
 									labelTransparent.Text = "Education";
 									labelTransparent.Location = new Point(labelTransparent.Location.X - 20, labelTransparent.Location.Y);
 								}
@@ -2926,7 +2918,7 @@ namespace RalsaLix.Forms
 								}
 								else if (i == 23 && labelTransparent.Text == "INSURANCE")
 								{
-									labelTransparent.Name = "slogan";
+									labelTransparent.Name = "salagon";
 									labelTransparent.Text = "CLINIC";
 								}
 								else if (i == 24 && labelTransparent.Text == "Company Name")
@@ -3154,7 +3146,7 @@ namespace RalsaLix.Forms
 								}
 								else if (i == 23 && labelTransparent.Text == "INSURANCE")
 								{
-									labelTransparent.Name = "slogan";
+									labelTransparent.Name = "salagon";
 								}
 								else if (i == 24 && labelTransparent.Text == "Company Name")
 								{
@@ -3369,7 +3361,7 @@ namespace RalsaLix.Forms
 								}
 								else if (i == 23 && labelTransparent.Text == "INSURANCE")
 								{
-									labelTransparent.Name = "slogan";
+									labelTransparent.Name = "salagon";
 									labelTransparent.Text = "AGENCY";
 								}
 								else if (i == 24 && labelTransparent.Text == "Company Name")
@@ -3825,7 +3817,7 @@ namespace RalsaLix.Forms
 							}
 							else if (i == 23 && labelTransparent2.Text == "INSURANCE")
 							{
-								labelTransparent2.Name = "slogan";
+								labelTransparent2.Name = "salagon";
 								labelTransparent2.Text = "Education";
 							}
 							else if (i == 25 && labelTransparent2.Text == "InsuranceAGENT")
@@ -3917,7 +3909,7 @@ namespace RalsaLix.Forms
 							}
 							else if (i == 23 && labelTransparent2.Text == "INSURANCE")
 							{
-								labelTransparent2.Name = "slogan";
+								labelTransparent2.Name = "salagon";
 								labelTransparent2.Text = "CLINIC";
 							}
 							else if (i == 25 && labelTransparent2.Text == "InsuranceAGENT")
@@ -4010,7 +4002,7 @@ namespace RalsaLix.Forms
 							}
 							else if (i == 23 && labelTransparent2.Text == "INSURANCE")
 							{
-								labelTransparent2.Name = "slogan";
+								labelTransparent2.Name = "salagon";
 							}
 							else if (i == 25 && labelTransparent2.Text == "InsuranceAGENT")
 							{
@@ -4099,7 +4091,7 @@ namespace RalsaLix.Forms
 							}
 							else if (i == 23 && labelTransparent2.Text == "INSURANCE")
 							{
-								labelTransparent2.Name = "slogan";
+								labelTransparent2.Name = "salagon";
 								labelTransparent2.Text = "AGENCY";
 							}
 							else if (i == 25 && labelTransparent2.Text == "InsuranceAGENT")

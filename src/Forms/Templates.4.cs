@@ -1,4 +1,3 @@
-using RalsaLix.Properties;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -458,7 +457,7 @@ namespace RalsaLix.Forms
 					}
 					// Selection borders on background thumbnails are cleared after any orientation
 					// change.
-					foreach (RalsaLix.ShapeControl.ShapeControl shapeControl in this.flowLayoutpicbox.Controls)
+					foreach (ShapeControl.ShapeControl shapeControl in this.flowLayoutpicbox.Controls)
 					{
 						shapeControl.BorderWidth = 0;
 					}
@@ -606,7 +605,7 @@ namespace RalsaLix.Forms
 			}
 			if (this.tabControlTemplateBg.SelectedIndex == 1)
 			{
-				foreach (RalsaLix.ShapeControl.ShapeControl shapeControl in this.flowLayoutpicbox.Controls)
+				foreach (ShapeControl.ShapeControl shapeControl in this.flowLayoutpicbox.Controls)
 				{
 					shapeControl.BorderWidth = 0;
 				}
@@ -670,10 +669,10 @@ namespace RalsaLix.Forms
 			{
 				this.flowLayoutpicbox.Focus();
 				this.obj.Remove();
-				RalsaLix.ShapeControl.ShapeControl shapeControl = (RalsaLix.ShapeControl.ShapeControl)sender;
+				ShapeControl.ShapeControl shapeControl = (ShapeControl.ShapeControl)sender;
 				shapeControl.BorderWidth = 2;
 				string name = shapeControl.Name;
-				foreach (RalsaLix.ShapeControl.ShapeControl shapeControl2 in this.flowLayoutpicbox.Controls)
+				foreach (ShapeControl.ShapeControl shapeControl2 in this.flowLayoutpicbox.Controls)
 				{
 					if (shapeControl2.Name != name)
 					{

@@ -5,14 +5,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
-using RalsaLix.Classes;
-using ShapeControl2;
-using Excel = Microsoft.Office.Interop.Excel;
-using PdfViewControlDemo.UI;
-using PdfSharp;
-using PdfSharp.Drawing;
-using PdfSharp.Pdf;
-using PdfSharp.Drawing.Layout;
 using System.Net.Mail;
 
 namespace RalsaLix.Forms

@@ -5,11 +5,7 @@ using System.Data.OleDb;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Media;
-using Excel = Microsoft.Office.Interop.Excel;
 using CtrlCloneTst;
-using EasyDialog;
-using RalsaLix.CustomControls;
-using BarcodeLib;
 using OrientAbleTextControls;
 namespace RalsaLix.Forms
 {

@@ -1,17 +1,7 @@
 namespace RalsaLix.Forms
 {
     using RalsaLix.Class_Folder;
-    using ELTETIX_Simple_Business_Visiting_Card_Maker;
-    using ELTETIX_Simple_Business_Visiting_Card_Maker.Class.Bootstrap;
-    using ELTETIX_Simple_Business_Visiting_Card_Maker.Class.TopShape;
-    using ELTETIX_Simple_Business_Visiting_Card_Maker.Vehicle.Constant;
-    using ELTETIX_Simple_Business_Visiting_Card_Maker.Vehicle.viewmodel;
-    using ImageCreator.Altered;
-    using ImageCreator.EmojiList;
-    using ImageCreator.EmojiList.Emojipanel;
     using OrientAbleTextControls;
-    using QRCoder;
-    using ShapeControl;
     using System;
     using System.Collections.Generic;
     using System.Drawing;
@@ -169,6 +159,181 @@ namespace RalsaLix.Forms
                 }
             }
             catch { }
+        }
+
+        /// <summary>
+        /// Shows the loading notice, fills the background-image library (thumbnail "0" is the
+        /// template's own background, then the pictures of Images\Library\Backgrounds) and the
+        /// colour swatches, and starts reading the templates.
+        /// </summary>
+        private void Templates_Load(object sender, EventArgs e)
+        {
+            alert = new Form1();
+            alert.Show();
+            ShapeControl.ShapeControl thumbnail = new ShapeControl.ShapeControl { Name = "0", Text = "Default", Size = new Size(75, 45) };
+            thumbnail.Click += new EventHandler(picboxBg_Click);
+            flowLayoutpicbox.Controls.Add(thumbnail);
+            string folder = Path.Combine(Application.StartupPath, "Images", "Library", "Backgrounds");
+            if (Directory.Exists(folder))
+            {
+                int n = 1;
+                foreach (string file in getFiles(folder, "*.jpg|*.jpeg|*.png|*.bmp|*.gif", SearchOption.TopDirectoryOnly))
+                {
+                    try
+                    {
+                        thumbnail = new ShapeControl.ShapeControl { Name = (n++).ToString(), Size = new Size(75, 45), ImageLayout = ImageLayout.Stretch };
+                        using (Image img = Image.FromFile(file))
+                        {
+                            thumbnail.Image = new Bitmap(img);
+                        }
+                        thumbnail.Click += new EventHandler(picboxBg_Click);
+                        flowLayoutpicbox.Controls.Add(thumbnail);
+                    }
+                    catch { }
+                }
+            }
+            foreach (KnownColor known in Enum.GetValues(typeof(KnownColor)))
+            {
+                Color color = Color.FromKnownColor(known);
+                if (!color.IsSystemColor && color.A == 255)
+                {
+                    Button swatch = new Button { Size = new Size(24, 24), BackColor = color, FlatStyle = FlatStyle.Flat };
+                    swatch.Click += new EventHandler(btnSolidColor_Click);
+                    flowLayoutSoidColor.Controls.Add(swatch);
+                }
+            }
+            backgroundWorker1.RunWorkerAsync();
+        }
+
+        /// <summary>
+        /// A gallery tile (or a thumbnail in it; Name = template index) was clicked: the template
+        /// is shown on the preview faces, from Alltypes while flowLayoutPanel1 is the gallery shown,
+        /// otherwise from miscellaneous.
+        /// </summary>
+        private void btn_Click(object sender, EventArgs e)
+        {
+            if (backgroundWorker1.IsBusy)
+            {
+                return;
+            }
+            int index = Convert.ToInt32(((Control)sender).Name);
+            obj.Remove();
+            SelectedControl = null;
+            try
+            {
+                if (flowLayoutPanel1Visible)
+                {
+                    countIndex = index;
+                    OpenFile(Application.StartupPath + "\\Images\\Type2\\Template\\Alltypes\\" + (index + 1) + ".bzm", index);
+                }
+                else
+                {
+                    countIndex2 = index;
+                    OpenFile(Application.StartupPath + "\\Images\\Type2\\Template\\miscellaneous\\" + (index + 1) + ".bzm", index);
+                }
+            }
+            catch { }
+            // OpenFile hides both faces while it rebuilds them.
+            panel2.Visible = true;
+            panel3.Visible = true;
+        }
+
+        /// <summary>Highlights the tile under the mouse; the thumbnails pass it their tile.</summary>
+        private void btn_MouseEnter(object sender, EventArgs e)
+        {
+            Control tile = sender is PictureBox ? ((Control)sender).Parent : (Control)sender;
+            tile.BackColor = Color.CornflowerBlue;
+        }
+
+        private void btn_MouseLeave(object sender, EventArgs e)
+        {
+            Control tile = sender is PictureBox ? ((Control)sender).Parent : (Control)sender;
+            tile.BackColor = Color.Empty;
+        }
+
+        /// <summary>
+        /// Puts the previewed template on the main card: both faces and their elements are written
+        /// to %TEMP%\tinkutinkutemp.bzm as the save code writes a card (elements, then the front and
+        /// back face records), MainForm gets the card size in mm (NewWidth/NewHeight), and selecting
+        /// a template entry (index 0) in its comboBoxTempaltes loads that file onto the main card.
+        /// </summary>
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            if (backgroundWorker1.IsBusy)
+            {
+                return;
+            }
+            try
+            {
+                obj.Remove();
+                List<Class2> data = new List<Class2>();
+                ShapeControl.ShapeControl[] faces = { panel2, panel3 };
+                foreach (ShapeControl.ShapeControl face in faces)
+                {
+                    foreach (Control ctrl in face.Controls)
+                    {
+                        if (ctrl is ShapeControl2.ShapeControl2)
+                        {
+                            ShapeControl2.ShapeControl2 bb = (ShapeControl2.ShapeControl2)ctrl;
+                            data.Add(new Class2(bb.TabIndex, bb.DataSetName2, bb.IndexCount, bb.DrawErase, bb.DrawWidth, bb.EraseWidth, bb.DrawColor, bb.StoreShapes, bb.SetbgTransparent, bb.LockControl, bb.UnLockControl, bb.CardName, bb.ShowGrid, bb.Count, bb.Image, bb.Visible, bb.Name, bb.GernerateLabel, bb.Foreground, bb.BackColors, bb.ValueofEncode, bb.ValueofEncoded, bb.Width2, bb.Height2, bb.Rotate, bb.Aligment, bb.LabelLocation, bb.Encoding, bb.PathImage, bb.DataSetName, bb.Datasource, bb.RotateAngle, bb.Brightness, bb.Contrast, bb.Hue, bb.GrayScale, bb.InvertColor, bb.FlipImageHorizontal, bb.FlipImageVertical, bb.Parent.Name, bb.Text, bb.BackgroundImage, bb.Width, bb.Height, bb.BackgroundImageLayout, bb.Location, bb.Shape, bb.BorderWidth, bb.BorderColor, bb.BackColor, bb.controlName, bb.UseGradient, bb.Fill, bb.FillColor, bb.CenterColor, bb.SurroundColor, bb.BorderStyle, bb.Font, bb.ForeColor));
+                        }
+                        if (ctrl is CustomControls.CustomControl)
+                        {
+                            CustomControls.CustomControl bb = (CustomControls.CustomControl)ctrl;
+                            data.Add(new Class2(bb.TabIndex, bb.IndexCount, bb.TranspancyOpacity, bb.LockControl, bb.UnLockControl, bb.FillStyleName, bb.RotateAngle, bb.SelectImage, bb.PathImage, bb.Style, bb.PenColor, bb.BackColors, bb.Count, bb.SolidColor, bb.Transparent, bb.UseBorder, bb.Parent.Name, bb.controlName, bb.Text, bb.BackgroundImage, bb.Width, bb.Height, bb.BackgroundImageLayout, bb.Location, bb.Shape, bb.BorderWidth, bb.BorderColor, bb.BackColor, bb.UseGradient, bb.Fill, bb.FillColor, bb.CenterColor, bb.SurroundColor, bb.BorderStyle, bb.Font, bb.ForeColor));
+                        }
+                        if (ctrl is OrientedTextLabel)
+                        {
+                            OrientedTextLabel bb = (OrientedTextLabel)ctrl;
+                            data.Add(new Class2(bb.TabIndex, bb.UseOutLineShadow, bb.IndexCount, bb.PenColor, bb.BackcolorStyle, bb.HashStyle, bb.Count, bb.UseOutLine, bb.UseShadow, bb.OutLineSize, bb.OutLineColor, bb.TranspancyOpacity, bb.LockControl, bb.UnLockControl, bb.SolidColor, bb.Transparent, bb.UseBorder, bb.XOffset, bb.YOffset, bb.ShadowColor, bb.BorderWidth, bb.BorderColor, bb.BorderStyles, bb.GradientMode, bb.UseGradient, bb.GradientColorOne, bb.GradientColorTwo, bb.BackColor, bb.Font, bb.Parent.Name, bb.Location, bb.controlName, bb.Text, bb.Width, bb.Height, bb.UseTransparent, bb.RotationAngle, bb.ShapeOrientation, bb.ShapeDirection, bb.ShapeColor, bb.BorderStyle, bb.AutoSize));
+                        }
+                        if (ctrl is LabelTransparent)
+                        {
+                            LabelTransparent bb = (LabelTransparent)ctrl;
+                            data.Add(new Class2(bb.TabIndex, bb.DataSetName2, bb.IndexCount, bb.Wordsrink, bb.Wordwrap, bb.LineAligment, bb.Aligment, bb.TranspancyOpacity, bb.LockControl, bb.UnLockControl, bb.Name, bb.Datasource, bb.DataSetName, bb.SolidColor, bb.Transparent, bb.UseBorder, bb.XOffset, bb.YOffset, bb.ShadowColor, bb.BorderWidth, bb.BorderColor, bb.BorderStyles, bb.GradientMode, bb.UseGradient, bb.GradientColorOne, bb.GradientColorTwo, bb.BackColor, bb.Font, bb.Parent.Name, bb.Location, bb.controlName, bb.Text, bb.Width, bb.Height, bb.UseTransparent, bb.RotationAngle, bb.TextOrientation, bb.TextDirection, bb.ForeColor, bb.BorderStyle, bb.AutoSize));
+                        }
+                        if (ctrl is LineControl)
+                        {
+                            LineControl bb = (LineControl)ctrl;
+                            data.Add(new Class2(bb.TabIndex, bb.IndexCount, bb.TranspancyOpacity, bb.LockControl, bb.UnLockControl, bb.LineWidth, bb.StatrCap, bb.EndCap, bb.LineColor, bb.lineStyle, bb.lineDirection, bb.Parent.Name, bb.controlName, bb.Location, bb.Height, bb.Width));
+                        }
+                    }
+                }
+                // The front record carries the data table and the back record null, as in the save code.
+                foreach (ShapeControl.ShapeControl face in faces)
+                {
+                    data.Add(new Class2(face.FillStyleName, face.SolidColor, face.Style, face.SelectImage, face.PenColor, face.BackColors, face.FillCount, face.SelectColor, face.PathImage, face == panel2 ? _dtOrg : null, face.DrawErase, face.DrawWidth, face.EraseWidth, face.DrawColor, face.StoreShapes, face.UseWatermark, face.WatermarkOpacity, face.WatermarkAligment, face.WatermarkFont, face.WatermarkColor, face.WatermarkText, face.DrawToBitmap, face.ZoomfactroX, face.ZoomfactroY, face.CardWidth, face.CardHeight, face.GridSize, face.GridColor, face.CardName, face.ShowGrid, face.Count, face.Image, face.Visible, face.Name, face.GernerateLabel, face.Foreground, face.BackColors, face.ValueofEncode, face.ValueofEncoded, face.Width2, face.Height2, face.Rotate, face.Aligment, face.LabelLocation, face.Encoding, face.PathImage, face.DataSetName, face.Datasource, face.RotateAngle, face.Brightness, face.Contrast, face.Hue, face.GrayScale, face.InvertColor, face.FlipImageHorizontal, face.FlipImageVertical, face.Parent.Name, face.Text, face.Image, face.Width, face.Height, face.ImageLayout, face.Location, face.Shape, face.BorderWidth, face.BorderColor, face.BackColor, face.controlName, face.UseGradient, face.Fill, face.FillColor, face.CenterColor, face.SurroundColor, face.BorderStyle, face.Font, face.ForeColor));
+                }
+                // The same path MainForm reads (comboBoxTempaltes 0-7) and deletes on exit.
+                using (FileStream fs = new FileStream(Path.GetTempPath() + "\\tinkutinkutemp.bzm", FileMode.Create, FileAccess.Write))
+                {
+                    new BinaryFormatter().Serialize(fs, data);
+                }
+                MainForm.mainobj.NewWidth = (float)numericUpDown1.Value;
+                MainForm.mainobj.NewHeight = (float)numericUpDown2.Value;
+                // -1 first, so the load runs even when index 0 is already selected.
+                MainForm.mainobj.comboBoxTempaltes.SelectedIndex = -1;
+                MainForm.mainobj.comboBoxTempaltes.SelectedIndex = 0;
+                DialogResult = DialogResult.OK;
+            }
+            catch { }
+        }
+
+        /// <summary>
+        /// Returns a TabIndex one above the highest among the container's children, never below 2
+        /// (the same logic as the copies in MainForm and User_Details).
+        /// </summary>
+        private static int TabInexCountBringFront(Control cc)
+        {
+            int tb = 1;
+            foreach (Control ctb in cc.Controls)
+            {
+                if (tb < ctb.TabIndex)
+                {
+                    tb = ctb.TabIndex;
+                }
+            }
+            return tb + 1;
         }
     }
 }

@@ -3,16 +3,7 @@ namespace RalsaLix.Forms
   using System;
   using System.Drawing;
   using System.Windows.Forms;
-  using CtrlCloneTst;
   using RalsaLix.Class_Folder;
-  using RalsaLix.InsertImage;
-  using RalsaLix.InsertLine;
-  using RalsaLix.InsertText;
-  using RalsaLix.SerializeClass;
-  using ELTETIX_Rich_Snippet_Generator;
-  using LabelTransparentNamespace;
-  using NameSpaceSetupClass;
-  using OrientAbleTextControls;
 
   public partial class User_Details
   {

@@ -10,13 +10,6 @@ namespace RalsaLix.Forms
   using CtrlCloneTst;
   using RalsaLix.Class_Folder;
   using RalsaLix.Forms;
-  using RalsaLix.InsertImage;
-  using RalsaLix.InsertLine;
-  using RalsaLix.InsertText;
-  using RalsaLix.SerializeClass;
-  using ELTETIX_Rich_Snippet_Generator;
-  using LabelTransparentNamespace;
-  using NameSpaceSetupClass;
   using OrientAbleTextControls;
   using ShapeControl;
   using ShapeControl2;
@@ -2573,12 +2566,13 @@ namespace RalsaLix.Forms
     {
       try
       {
-        // Detaches every child of panel2 and panel3.
-        this.panel2.Controls.Clear();
-        foreach (Control ct in this.panel2.Controls)
+        // Disposes every child of panel2 and panel3, then detaches them. The children are copied
+        // first, because disposing a control also removes it from its parent's collection.
+        foreach (Control ct in new System.Collections.ArrayList(this.panel2.Controls))
         {
           ct.Dispose();
         }
+        this.panel2.Controls.Clear();
       }
       catch
       {
@@ -2586,11 +2580,11 @@ namespace RalsaLix.Forms
 
       try
       {
-        this.panel3.Controls.Clear();
-        foreach (Control ct in panel3.Controls)
+        foreach (Control ct in new System.Collections.ArrayList(this.panel3.Controls))
         {
           ct.Dispose();
         }
+        this.panel3.Controls.Clear();
       }
       catch
       {

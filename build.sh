@@ -1,0 +1,8 @@
+#!/bin/bash
+# Restores and builds everything, then runs the tests under Xvfb (the forms need a display).
+set -e -o pipefail
+cd "$(dirname "$0")"
+dotnet build tests/RalsaLix.Tests/RalsaLix.Tests.csproj -nologo
+runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+export MONO_IOMAP=all
+xvfb-run -a mono "$runner" tests/RalsaLix.Tests/bin/Debug/net48/RalsaLix.Tests.dll -noshadow -parallel none -xml TestResults.xml "$@"
