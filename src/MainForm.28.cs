@@ -432,7 +432,7 @@ namespace RalsaLix
                 }
                 // Only the four listed directions are mapped. Any other value leaves the previous
                 // selection in place.
-                if (ctrl.lineDirection == LineDirection.Horizonat)
+                if (ctrl.lineDirection == LineDirection.Horizontal)
                 {
                     cmbLineDirection.SelectedIndex = 0;
                 }

@@ -93,5 +93,29 @@ namespace RalsaLix
             to.BackgroundImageLayout = from.BackgroundImageLayout;
             return to;
         }
+
+        /// <summary>
+        /// The Front and Back buttons show that face of the card and hide the other.
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            ShowFace(panel2, button1, btnBack);
+        }
+
+        private void btnBack_Click(object sender, EventArgs e)
+        {
+            ShowFace(panel3, btnBack, button1);
+        }
+
+        private void ShowFace(ShapeControl.ShapeControl face, ToolStripButton shown, ToolStripButton hidden)
+        {
+            obj.Remove();
+            panel2.Visible = face == panel2;
+            panel3.Visible = face == panel3;
+            shown.BackColor = Color.CornflowerBlue;
+            hidden.BackColor = tsmi75.BackColor;
+            undoredoEnabel();
+            rulerSizeBothside();
+        }
     }
 }

@@ -983,6 +983,9 @@ namespace RalsaLix
 			this.splitContainer2Left.Panel2.Controls.Add(this.tabControlCustomShapes);
 			this.splitContainer2Left.Panel2.AutoScroll = true;
 			this.splitContainer2Left.Panel2.Paint += new System.Windows.Forms.PaintEventHandler(this.splitContainer2Left_Panel2_Paint);
+			// Collapsing one panel shows the other, as on .NET; Mono leaves the other collapsed.
+			this.splitContainer2Left.Panel1.VisibleChanged += (s, e) => { if (this.splitContainer2Left.Panel1Collapsed) this.splitContainer2Left.Panel2Collapsed = false; };
+			this.splitContainer2Left.Panel2.VisibleChanged += (s, e) => { if (this.splitContainer2Left.Panel2Collapsed) this.splitContainer2Left.Panel1Collapsed = false; };
 			this.splitContainer2Left.Dock = System.Windows.Forms.DockStyle.Left;
 			this.splitContainer2Left.Name = "splitContainer2Left";
 			this.splitContainer2Left.Panel2Collapsed = true;
@@ -1450,6 +1453,8 @@ namespace RalsaLix
 
 			this.btnBack.Name = "btnBack";
 			this.btnBack.Text = "Back";
+			this.button1.Click += new System.EventHandler(this.button1_Click);
+			this.btnBack.Click += new System.EventHandler(this.btnBack_Click);
 
 			this.standerdToolBoxToolStripMenuItem.Name = "standerdToolBoxToolStripMenuItem";
 			this.standerdToolBoxToolStripMenuItem.Text = "Standard";
@@ -1628,7 +1633,7 @@ namespace RalsaLix
 			this.toolStripSeparator62.Name = "toolStripSeparator62";
 
 			this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-			this.toolStripMenuItem4.Text = "Check for Updates";
+			this.toolStripMenuItem4.Text = "toolStripMenuItem4";
 			this.toolStripMenuItem4.Visible = false;
 
 			this.toolStripSeparator72.Name = "toolStripSeparator72";
@@ -4804,7 +4809,7 @@ namespace RalsaLix
 			this.colorScheme10ToolStripMenuItem1.Visible = false;
 
 			this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-			this.toolStripMenuItem2.Text = "Register";
+			this.toolStripMenuItem2.Text = "toolStripMenuItem2";
 			this.toolStripMenuItem2.Visible = false;
 
 			this.tsmiLock1.Name = "tsmiLock1";

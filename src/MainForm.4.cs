@@ -105,7 +105,7 @@ namespace RalsaLix
                 // Previews are read from the Images\Type1\TemplateImage folder under the program's
                 // own folder, not the working directory. Each template number has a front and a
                 // back file.
-                string templatePath = Application.StartupPath + @"\Images\Type1\TemplateImage\";
+                string templatePath = System.IO.Path.Combine(Application.StartupPath, "Images", "Type1", "TemplateImage") + System.IO.Path.DirectorySeparatorChar;
                 string front1 = templatePath + "1-business-card-front.png";
                 string back1 = templatePath + "1-business-card-back.png";
                 string front2 = templatePath + "2-business-card-front.png";

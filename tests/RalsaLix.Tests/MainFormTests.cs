@@ -21,7 +21,9 @@ namespace RalsaLix.Tests
                 Assert.Same(form, MainForm.mainobj);
                 Assert.Equal("panel2", form.panel2.Name);
                 Assert.Equal("panel3", form.panel3.Name);
-                Assert.Equal(15, Ui.Field<Control>(form, "flowLayoutPanel1").Controls.Count);
+                var tiles = Ui.Field<Control>(form, "flowLayoutPanel1");
+                Assert.Equal(15, tiles.Controls.Count);
+                Assert.NotNull(((PictureBox)tiles.Controls[14].Controls[1]).Image);
                 var menu = Ui.Field<MenuStrip>(form, "menuStrip1");
                 Assert.True(menu.Items.Count >= 6);
                 form.Dispose();
