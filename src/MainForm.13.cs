@@ -66,6 +66,7 @@ namespace RalsaLix
                             {
                                 if (item.Name == "panel2")
                                 {
+                                    if (item.Visible) visible = 1;
                                     panel2.GridColor = item.GridColor;
                                     panel2.GridSize = item.GridSize;
                                     panel2.Text = item.Text;
@@ -132,6 +133,7 @@ namespace RalsaLix
                                 }
                                 else if (item.Name == "panel3")
                                 {
+                                    if (item.Visible) visible = 2;
                                     panel3.Text = item.Text;
                                     panel3.GridColor = item.GridColor;
                                     panel3.GridSize = item.GridSize;

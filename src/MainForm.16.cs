@@ -50,6 +50,7 @@ namespace RalsaLix
                                     {
                                         BinaryFormatter binary = new BinaryFormatter();
                                         List<Class2> c2 = new List<Class2>();
+                                        this.comboBox1.SelectedIndex = 3;
                                         this.panel2.ZoomfactroX = this.comboBox1.SelectedIndex;
                                         this.panel2.ZoomfactroY = this.comboBox1.SelectedIndex;
                                         this.panel2.ValueofEncode = "";
@@ -174,6 +175,7 @@ namespace RalsaLix
                                 {
                                     BinaryFormatter binary = new BinaryFormatter();
                                     List<Class2> c2 = new List<Class2>();
+                                    this.comboBox1.SelectedIndex = 3;
                                     this.panel2.ZoomfactroX = this.comboBox1.SelectedIndex;
                                     this.panel2.ZoomfactroY = this.comboBox1.SelectedIndex;
                                     this.panel2.ValueofEncode = "";

@@ -638,9 +638,9 @@ namespace RalsaLix
                     txtPanel2EndColor.BackColor = System.Drawing.Color.White;
                     txtPanel2Stylebgc.BackColor = ctrl.BackColors;
                     txtPanel2PenColor.BackColor = ctrl.PenColor;
-                    // A Count of -1 shows the first fill style. Otherwise FillCount is used
+                    // A FillCount of -1 shows the first fill style. Otherwise FillCount is used
                     // directly as the index, so it must stay below the item count.
-                    if (ctrl.Count == -1)
+                    if (ctrl.FillCount == -1)
                     {
                         cmbPanel2FillStyle.SelectedIndex = 0;
                     }

@@ -92,6 +92,7 @@ namespace RalsaLix
                         panel2.UseWatermark = tempProperties.UseWatermark;
                         panel2.WatermarkOpacity = tempProperties.WatermarkOpacity;
                         panel2.WatermarkAligment = tempProperties.WatermarkAligment;
+                        panel2.WatermarkFont = tempProperties.WatermarkFont;
                         panel2.WatermarkColor = tempProperties.WatermarkColor;
                         panel2.WatermarkText = tempProperties.WatermarkText;
                         imgfront = tempProperties.BackgroundImage;

@@ -117,5 +117,32 @@ namespace RalsaLix
             undoredoEnabel();
             rulerSizeBothside();
         }
+
+        /// <summary>
+        /// Inserts a line in the middle of the visible face, wired as the file loaders wire a line.
+        /// </summary>
+        private void lineToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            bool front = panel2.Visible;
+            ShapeControl.ShapeControl face = front ? panel2 : panel3;
+            if (!face.Visible)
+            {
+                return;
+            }
+            if (front) un(); else un2();
+            LineControl line = new LineControl();
+            obj.WireControl(line);
+            line.Size = new Size(100, 20);
+            line.TabIndex = TabInexCountBringFront(face);
+            line.DoubleClick += ctrl_DoubleClicktext;
+            line.MouseDown += front ? new MouseEventHandler(control_MouseDown) : control_MouseDown3;
+            line.MouseUp += front ? new MouseEventHandler(control_MouseUp) : control_MouseUp3;
+            line.Move += front ? new EventHandler(ctrl_Move) : ctrl_Move3;
+            line.Left = (face.Width - line.Width) / 2;
+            line.Top = (face.Height - line.Height) / 2;
+            face.Controls.Add(line);
+            line.BringToFront();
+            if (front) un(); else un2();
+        }
     }
 }

@@ -1208,6 +1208,7 @@ namespace RalsaLix
 			this.pictureBox2.Size = new System.Drawing.Size(16, 16);
 
 			this.pictureBox1.Location = new System.Drawing.Point(3, 239);
+			this.pictureBox1.Image = ((System.Drawing.Image)(new System.ComponentModel.ComponentResourceManager(typeof(MainForm)).GetObject("pictureBox1.Image")));
 			this.pictureBox1.Name = "pictureBox1";
 			this.pictureBox1.Size = new System.Drawing.Size(16, 16);
 
@@ -1614,7 +1615,7 @@ namespace RalsaLix
 
 			this.lineToolStripMenuItem.Name = "lineToolStripMenuItem";
 			this.lineToolStripMenuItem.Text = "&Line";
-			this.lineToolStripMenuItem.Visible = false;
+			this.lineToolStripMenuItem.Click += new System.EventHandler(this.lineToolStripMenuItem_Click);
 
 			this.dataSetToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 				this.createManageDataSetToolStripMenuItem});
@@ -4856,12 +4857,10 @@ namespace RalsaLix
 
 			this.selectAllToolStripMenuItem.Name = "selectAllToolStripMenuItem";
 			this.selectAllToolStripMenuItem.Text = "Select &All";
-			this.selectAllToolStripMenuItem.Visible = false;
 			this.selectAllToolStripMenuItem.Click += new System.EventHandler(this.selectAllToolStripMenuItem_Click);
 
 			this.exportToPdfToolStripMenuItem.Name = "exportToPdfToolStripMenuItem";
 			this.exportToPdfToolStripMenuItem.Text = "Export to PDF...";
-			this.exportToPdfToolStripMenuItem.Visible = false;
 			this.exportToPdfToolStripMenuItem.Click += new System.EventHandler(this.exportToPdfToolStripMenuItem_Click);
 
 			this.comboBox2.Location = new System.Drawing.Point(3, 288);

@@ -198,8 +198,8 @@ namespace RalsaLix
 
                                 try
                                 {
-                                    resizePanel2.ZoomfactroX = comboBox1.SelectedIndex;
-                                    resizePanel3.ZoomfactroX = comboBox1.SelectedIndex;
+                                    resizePanel2.ZoomfactroX = 3;
+                                    resizePanel3.ZoomfactroX = 3;
                                 }
                                 catch { }
 

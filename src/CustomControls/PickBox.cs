@@ -49,14 +49,15 @@ namespace RalsaLix
             ctl.MouseUp += Control_MouseUp;
         }
 
-        /// <summary>Hides the handles, takes them off the card and forgets the selected element.</summary>
+        /// <summary>
+        /// Hides the handles and takes them off the card. The element stays the one in hand: the
+        /// property panels call this while it is being pressed, and its drag goes on.
+        /// </summary>
         public void Remove()
         {
             HideHandles();
             foreach (Label h in handles)
                 if (h.Parent != null) h.Parent.Controls.Remove(h);
-            control = null;
-            dragging = false;
         }
 
         public void HideHandles()
@@ -68,21 +69,20 @@ namespace RalsaLix
         {
             if (control != ctl) Remove();
             control = ctl;
-            // The handles go with the card if it threw away its children.
-            if (handles[0].IsDisposed) CreateHandles();
-            foreach (Label h in handles)
-                if (h.Parent != ctl.Parent) ctl.Parent.Controls.Add(h);
             ShowHandles();
         }
 
         private void ShowHandles()
         {
+            // The handles go with the card if it threw away its children.
+            if (handles[0].IsDisposed) CreateHandles();
             Rectangle r = control.Bounds;
             int[] x = { r.Left - BoxSize / 2, r.Left + r.Width / 2 - BoxSize / 2, r.Right - BoxSize / 2 };
             int[] y = { r.Top - BoxSize / 2, r.Top + r.Height / 2 - BoxSize / 2, r.Bottom - BoxSize / 2 };
             int[,] place = { { 0, 0 }, { 1, 0 }, { 2, 0 }, { 2, 1 }, { 2, 2 }, { 1, 2 }, { 0, 2 }, { 0, 1 } };
             for (int i = 0; i < handles.Length; i++)
             {
+                if (handles[i].Parent != control.Parent) control.Parent.Controls.Add(handles[i]);
                 handles[i].Location = new Point(x[place[i, 0]], y[place[i, 1]]);
                 handles[i].Visible = true;
                 handles[i].BringToFront();

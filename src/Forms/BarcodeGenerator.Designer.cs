@@ -107,7 +107,7 @@ namespace RalsaLix.Forms
 			this.label6.Text = "Alignment:";
 			this.label6.TabIndex = 10;
 			this.comboAlign.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.comboAlign.Items.AddRange(new object[] { "Left", "Center", "Right" });
+			this.comboAlign.Items.AddRange(new object[] { "Center", "Left", "Right" });
 			this.comboAlign.Location = new System.Drawing.Point(110, 96);
 			this.comboAlign.Name = "comboAlign";
 			this.comboAlign.Size = new System.Drawing.Size(150, 21);

@@ -25,8 +25,8 @@ namespace RalsaLix.Forms
         private bool loading;
 
         public bool GernerateLabel { get; set; }
-        public Color Foreground { get; set; } = Color.Black;
-        public Color BackColors { get; set; } = Color.White;
+        public Color Foreground { get; set; }
+        public Color BackColors { get; set; }
         public string ValueofEncode { get; set; }
         public string ValueofEncoded { get; set; }
         public int Width2 { get; set; }
@@ -52,10 +52,6 @@ namespace RalsaLix.Forms
             loading = true;
             try
             {
-                if (FontIS == null)
-                {
-                    FontIS = new Font("Arial", 12f, FontStyle.Bold);
-                }
                 textBoxData.Text = ValueofEncode;
                 comboEncoding.SelectedIndex = Encoding >= 0 && Encoding < comboEncoding.Items.Count ? Encoding : 0;
                 DialogHelper.SetValue(numericWidth, Width2);
@@ -100,7 +96,7 @@ namespace RalsaLix.Forms
             {
                 LabelFont = FontIS,
                 IncludeLabel = GernerateLabel,
-                Alignment = Aligment == 0 ? AlignmentPositions.LEFT : Aligment == 2 ? AlignmentPositions.RIGHT : AlignmentPositions.CENTER,
+                Alignment = Aligment == 1 ? AlignmentPositions.LEFT : Aligment == 2 ? AlignmentPositions.RIGHT : AlignmentPositions.CENTER,
                 RotateFlipType = Rotations[Rotate],
                 LabelPosition = (LabelPositions)Enum.Parse(typeof(LabelPositions), comboLabelLocation.Items[LabelLocation].ToString())
             };

@@ -28,9 +28,6 @@ namespace RalsaLix.Forms
 		private void Export_Image_Load(object sender, EventArgs e)
 		{
 			this.cmbFormat.SelectedIndex = 0;
-			this.rbFront.Enabled = this.panel2 != null;
-			this.rbBack.Enabled = this.panel3 != null;
-			this.rbBack.Checked = this.panel2 == null;
 		}
 
 		private void btnBrowse_Click(object sender, EventArgs e)
@@ -48,11 +45,6 @@ namespace RalsaLix.Forms
 		private void btnExport_Click(object sender, EventArgs e)
 		{
 			Control face = this.rbBack.Checked ? this.panel3 : this.panel2;
-			if (face == null || face.Width < 1 || face.Height < 1)
-			{
-				MessageBox.Show("There is no card side to export.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-				return;
-			}
 			if (this.txtPath.Text.Trim().Length == 0)
 			{
 				MessageBox.Show("Please select the file to save the image to.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -60,11 +52,8 @@ namespace RalsaLix.Forms
 			}
 			try
 			{
-				using (Bitmap bitmap = new Bitmap(face.Width, face.Height))
+				using (Bitmap bitmap = Render(face))
 				{
-					// On .NET DrawToBitmap paints the child controls too; Mono paints only the
-					// control itself, so there the elements are drawn one by one on top.
-					Draw(face, bitmap, Point.Empty, Type.GetType("Mono.Runtime") != null);
 					bitmap.Save(this.txtPath.Text.Trim(), Formats[this.cmbFormat.SelectedIndex]);
 				}
 				MessageBox.Show("Image has exported successfully.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -74,6 +63,18 @@ namespace RalsaLix.Forms
 			{
 				MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
+		}
+
+		/// <summary>
+		/// The face with its elements, at its own size. On .NET DrawToBitmap paints the child
+		/// controls too; Mono paints only the control itself, so there the elements are drawn one
+		/// by one on top.
+		/// </summary>
+		internal static Bitmap Render(Control face)
+		{
+			Bitmap bitmap = new Bitmap(face.Width, face.Height);
+			Draw(face, bitmap, Point.Empty, Type.GetType("Mono.Runtime") != null);
+			return bitmap;
 		}
 
 		/// <summary>

@@ -12,8 +12,8 @@ namespace RalsaLix.Forms
     /// </summary>
     public partial class Font_and_Color_Setting : Form
     {
-        public Font WatermarkFont { get; set; } = new Font("Microsoft Sans Serif", 10.25f, FontStyle.Regular);
-        public Color WatermarkColor { get; set; } = Color.Black;
+        public Font WatermarkFont { get; set; }
+        public Color WatermarkColor { get; set; }
 
         public Font_and_Color_Setting()
         {

@@ -11,8 +11,8 @@ namespace RalsaLix.Forms
     /// </summary>
     public partial class Grid_Properties : Form
     {
-        public int GridSize { get; set; } = 10;
-        public Color GridColor { get; set; } = Color.Gray;
+        public int GridSize { get; set; }
+        public Color GridColor { get; set; }
 
         public Grid_Properties()
         {

@@ -63,13 +63,8 @@ namespace RalsaLix.Forms
 				MessageBox.Show("Please select an image.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
-			this.Apply(this.SelectedImage());
+			MainForm.mainobj.imgFromLibrary = this.SelectedImage();
 			this.DialogResult = DialogResult.OK;
-		}
-
-		private void Apply(Image image)
-		{
-			MainForm.mainobj.imgFromLibrary = image;
 		}
 	}
 }

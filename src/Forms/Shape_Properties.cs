@@ -57,10 +57,6 @@ namespace RalsaLix.Forms
             loading = true;
             try
             {
-                if (Font2 == null)
-                {
-                    Font2 = Font;
-                }
                 textBoxText.Text = Text2;
                 DialogHelper.ShowFont(labelFontName, Font2);
                 // The same order as the designer's property pane: a later flag wins.

@@ -26,14 +26,14 @@ namespace RalsaLix.Forms
         /// <summary>The element's earlier drawing (its Image when it was a drawn signature), shown under the strokes.</summary>
         private Image drawnImage;
 
-        public int EraseWidth { get; set; } = 10;
-        public int DrawWidth { get; set; } = 2;
-        public int DrawErase { get; set; } = 1;
-        public Color DrawColor { get; set; } = Color.Black;
-        public Shapes StoreShapes { get; set; } = new Shapes();
+        public int EraseWidth { get; set; }
+        public int DrawWidth { get; set; }
+        public int DrawErase { get; set; }
+        public Color DrawColor { get; set; }
+        public Shapes StoreShapes { get; set; }
         public Image Image { get; set; }
         public bool SetbgTransparent { get; set; }
-        public Color BgColor { get; set; } = Color.White;
+        public Color BgColor { get; set; }
         public string imagepath { get; set; }
 
         public Signature_Properties()
@@ -45,10 +45,6 @@ namespace RalsaLix.Forms
         {
             try
             {
-                if (StoreShapes == null)
-                {
-                    StoreShapes = new Shapes();
-                }
                 for (int i = 0; i < StoreShapes.NumberOfShapes(); i++)
                 {
                     shapeNumber = Math.Max(shapeNumber, StoreShapes.GetShape(i).ShapeNumber);

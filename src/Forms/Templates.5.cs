@@ -274,8 +274,8 @@ namespace RalsaLix.Forms
             panel3.Visible = true;
 
 
-            // Profile data is copied from the main window only while button3 is hidden.
-            if (!button3.Visible)
+            // Profile data is copied from the main window when its card has a profile.
+            if (EnableUserProfile)
             {
                 // Any exception ends the copy where it occurs and is swallowed. Fields copied
                 // before the failure keep their new values, and the rest keep their old ones.
@@ -302,20 +302,21 @@ namespace RalsaLix.Forms
 
                     // A chained assignment works right to left, so UName1 and Column1Add both
                     // receive MainForm.mainobj.UName1. The Column*Add values set here decide below
-                    // which side each field is placed on: 1 front, 2 back, 3 both.
-                    UName1 = Column1Add = MainForm.mainobj.UName1;
-                    Utitle1 = Column2Add = MainForm.mainobj.Utitle1;
-                    Ucompany1 = Column3Add = MainForm.mainobj.Ucompany1;
-                    Usalagon1 = Column4Add = MainForm.mainobj.Usalagon1;
-                    Uaddress1 = Column5Add = MainForm.mainobj.Uaddress1;
-                    Ustate1 = Column6Add = MainForm.mainobj.Ustate1;
-                    Ucountry1 = Column7Add = MainForm.mainobj.Ucountry1;
-                    Uzip1 = Column8Add = MainForm.mainobj.Uzip1;
-                    Uphone1 = Column9Add = MainForm.mainobj.Uphone1;
-                    UFax1 = Column10Add = MainForm.mainobj.UFax1;
-                    Uemail1 = Column11Add = MainForm.mainobj.Uemail1;
-                    Uwebsite1 = Column12Add = MainForm.mainobj.Uwebsite1;
-                    Uimage1 = Column13Add = MainForm.mainobj.Uimage1;
+                    // which side each field is placed on: 1 front, 2 back, 3 both; a field with
+                    // no text gets 0, as User_Profile gives it, so it is not placed.
+                    UName1 = Column1Add = txtname.Text.Length > 0 ? MainForm.mainobj.UName1 : 0;
+                    Utitle1 = Column2Add = txttitle.Text.Length > 0 ? MainForm.mainobj.Utitle1 : 0;
+                    Ucompany1 = Column3Add = txtcompanyname.Text.Length > 0 ? MainForm.mainobj.Ucompany1 : 0;
+                    Usalagon1 = Column4Add = txtcompanySlagon.Text.Length > 0 ? MainForm.mainobj.Usalagon1 : 0;
+                    Uaddress1 = Column5Add = txtAddress1.Text.Length > 0 ? MainForm.mainobj.Uaddress1 : 0;
+                    Ustate1 = Column6Add = txtState.Text.Length > 0 ? MainForm.mainobj.Ustate1 : 0;
+                    Ucountry1 = Column7Add = txtCountry.Text.Length > 0 ? MainForm.mainobj.Ucountry1 : 0;
+                    Uzip1 = Column8Add = txtZip.Text.Length > 0 ? MainForm.mainobj.Uzip1 : 0;
+                    Uphone1 = Column9Add = txtPhone.Text.Length > 0 ? MainForm.mainobj.Uphone1 : 0;
+                    UFax1 = Column10Add = txtFax.Text.Length > 0 ? MainForm.mainobj.UFax1 : 0;
+                    Uemail1 = Column11Add = txtEmail.Text.Length > 0 ? MainForm.mainobj.Uemail1 : 0;
+                    Uwebsite1 = Column12Add = txtWebsite.Text.Length > 0 ? MainForm.mainobj.Uwebsite1 : 0;
+                    Uimage1 = Column13Add = txtImage.Text.Length > 0 ? MainForm.mainobj.Uimage1 : 0;
 
 
                     // Same pattern for the second set. name, title and the others receive the main

@@ -18,7 +18,7 @@ namespace RalsaLix.Forms
         private bool loading;
 
         /// <summary>Font3 / Font2 at load: the element's 100% font over its font at the current zoom.</summary>
-        private float zoomRatio = 1f;
+        private float zoomRatio;
 
         public Font Font2 { get; set; }
         public Font Font3 { get; set; }
@@ -61,14 +61,7 @@ namespace RalsaLix.Forms
             loading = true;
             try
             {
-                if (Font2 == null)
-                {
-                    Font2 = Font;
-                }
-                if (Font3 != null && Font2.Size > 0)
-                {
-                    zoomRatio = Font3.Size / Font2.Size;
-                }
+                zoomRatio = Font3.Size / Font2.Size;
                 textBoxText.Text = Text2;
                 DialogHelper.ShowFont(labelFontName, Font2);
                 buttonTextColor.BackColor = TextColor;
@@ -221,13 +214,10 @@ namespace RalsaLix.Forms
     /// </summary>
     internal static class DialogHelper
     {
-        /// <summary>
-        /// The designer window: the open form named "MainForm", as Line_Control_Properties finds it, or
-        /// MainForm.mainobj when it is not among the open forms.
-        /// </summary>
+        /// <summary>The designer window.</summary>
         internal static MainForm Main
         {
-            get { return (Application.OpenForms["MainForm"] as MainForm) ?? MainForm.mainobj; }
+            get { return MainForm.mainobj; }
         }
 
         /// <summary>The card side on screen, tested as the callers test it: panel2 (front) if visible, else panel3.</summary>

@@ -2602,7 +2602,7 @@ namespace RalsaLix.Forms
         // panel2 that is a ShapeControl2, CustomControl, OrientedTextLabel, LabelTransparent or
         // LineControl, followed by the card itself. Children of any other type are not written.
         // The file name is fixed, so every save goes to the same temp file.
-        string path = System.IO.Path.GetTempPath() + @"\cardtemp.bzm";
+        string path = System.IO.Path.GetTempPath() + @"\tinkutemp.bzm";
         FileStream fstreamObj = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write);
         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatterObj = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
         List<Class2> listObj = new List<Class2>();

@@ -16,11 +16,11 @@ namespace RalsaLix.Forms
         private static readonly float[] ZoomScale = { 4f, 2f, 1.5f, 1f, 0.5f, 0.25f };
 
         public bool UseWatermark { get; set; }
-        public string WatermarkText { get; set; } = "";
-        public Font WatermarkFont { get; set; } = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold);
-        public Color WatermarkColor { get; set; } = Color.Gray;
-        public decimal WatermarkOpacity { get; set; } = 50m;
-        public string WatermarkAligment { get; set; } = "Center";
+        public string WatermarkText { get; set; }
+        public Font WatermarkFont { get; set; }
+        public Color WatermarkColor { get; set; }
+        public decimal WatermarkOpacity { get; set; }
+        public string WatermarkAligment { get; set; }
 
         public Watermark()
         {

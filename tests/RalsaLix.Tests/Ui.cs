@@ -26,7 +26,13 @@ namespace RalsaLix.Tests
             Exception error = null;
             using (var done = new ManualResetEventSlim())
             {
-                work.Add(() => { try { body(); } catch (Exception e) { error = e; } finally { done.Set(); } });
+                work.Add(() =>
+                {
+                    try { body(); } catch (Exception e) { error = e; }
+                    // Each test starts with no form left open by the one before.
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+                    done.Set();
+                });
                 done.Wait();
             }
             if (error != null) throw new Exception(error.Message, error);
@@ -38,7 +44,7 @@ namespace RalsaLix.Tests
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var f = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible && x.Modal);
+                var f = Application.OpenForms.OfType<T>().LastOrDefault(x => x.Visible && x.Modal);
                 if (f != null) { timer.Stop(); try { answer(f); } finally { timer.Start(); } }
             };
             timer.Start();
@@ -47,6 +53,21 @@ namespace RalsaLix.Tests
 
         /// <summary>Closes every message box (and other modal forms) that opens while body runs.</summary>
         public static void CloseModals(Action body) => Answer<Form>(f => f.Close(), body);
+
+        /// <summary>
+        /// Answers a Mono file dialog (Open or Save) with the given path, and any other modal form
+        /// (a message box) with its button titled answer.
+        /// </summary>
+        public static void FileDialog(string path, Action body, string answer = "No") => Answer<Form>(f =>
+        {
+            var name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+            var button = All(f).OfType<Button>().FirstOrDefault(b => name != null ? b.Text.Contains("Open") || b.Text.Contains("Save") : b.Text.Replace("&", "") == answer);
+            if (name != null) name.Text = path;
+            if (button != null) button.PerformClick(); else f.Close();
+        }, body);
+
+        public static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 
         public static T Field<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
@@ -57,6 +78,18 @@ namespace RalsaLix.Tests
         /// <summary>Program.argument, the card file named on the command line.</summary>
         public static void Argument(string path) =>
             typeof(MainForm).Assembly.GetType("RalsaLix.Program").GetField("argument").SetValue(null, path);
+
+        /// <summary>
+        /// Starts MainForm as Program does with no card file, and makes the default 85.6 x 53.98 mm
+        /// card through the wizard's "without wizard" page.
+        /// </summary>
+        public static MainForm NewCard()
+        {
+            Argument(null);
+            var form = new MainForm();
+            Answer<RalsaLix.Forms.New_Card_Format>(w => Click(w, "button1_Click"), () => form.Show());
+            return form;
+        }
 
         public static void Click(object o, string handler) => Call(o, handler, o, EventArgs.Empty);
     }
