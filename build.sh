@@ -8,4 +8,4 @@ runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 bin=tests/RalsaLix.Tests/bin/Debug/net48
 cp "$(dirname "$runner")"/* "$bin"/
 export MONO_IOMAP=all
-xvfb-run -a mono "$bin/xunit.console.exe" "$bin/RalsaLix.Tests.dll" -noshadow -parallel none -xml TestResults.xml "$@"
+xvfb-run -a mono "$bin/xunit.console.exe" "$bin/RalsaLix.Tests.exe" -noshadow -parallel none -xml TestResults.xml "$@"

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -23,6 +24,60 @@ namespace RalsaLix.Tests
                 Assert.Equal("Saved text", form.panel2.Controls.OfType<LabelTransparent>().Single().Text);
                 form.Dispose();
                 File.Delete(path);
+            });
+        }
+
+        [Fact]
+        public void ExitShowsTheTrialNoticeAndEndsTheProgram()
+        {
+            string bin = Path.GetDirectoryName(typeof(CardFileTests).Assembly.Location);
+            string card = Path.Combine(bin, "Images", "Type2", "Template", "Alltypes", "1.bzm");
+            var start = new ProcessStartInfo("mono", $"\"{Path.Combine(bin, "RalsaLix.Tests.exe")}\" \"{card}\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                WorkingDirectory = bin
+            };
+            using (var program = Process.Start(start))
+            {
+                string output = program.StandardOutput.ReadToEnd();
+                Assert.True(program.WaitForExit(60000));
+                Assert.Contains("trial notice", output);
+                Assert.DoesNotContain("program returned", output);
+            }
+        }
+
+        [Fact]
+        public void ExportToPdfWritesAPageOfTheFaceShown()
+        {
+            Ui.Run(() =>
+            {
+                string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".pdf");
+                var form = Ui.NewCard();
+                Ui.Click(form, "btnBack_Click");
+                Ui.FileDialog(path, () => Ui.Click(form, "exportToPdfToolStripMenuItem_Click"));
+                var pdf = PdfSharp.Pdf.IO.PdfReader.Open(path, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import);
+                Assert.Equal(1, pdf.PageCount);
+                Assert.Equal(form.panel3.Width * 0.75, pdf.Pages[0].Width.Point, 1);
+                Assert.Equal(form.panel3.Height * 0.75, pdf.Pages[0].Height.Point, 1);
+                Assert.Single(pdf.Pages[0].Resources.Elements.GetDictionary("/XObject").Elements);
+                form.Dispose();
+                File.Delete(path);
+            });
+        }
+
+        [Fact]
+        public void CloseAsksToSaveThenPutsTheCardAway()
+        {
+            Ui.Run(() =>
+            {
+                var form = Ui.NewCard();
+                Ui.Click(form, "tsmiText1_Click");
+                Ui.FileDialog(null, () => Ui.Call(form, "tsmiClose2", form, System.EventArgs.Empty));
+                Assert.False(form.panel2.Visible || form.panel3.Visible);
+                Assert.Empty(form.panel2.Controls.OfType<LabelTransparent>());
+                Assert.False(Ui.Field<ToolStripMenuItem>(form, "saveToolStripMenuItem").Enabled);
+                form.Dispose();
             });
         }
     }

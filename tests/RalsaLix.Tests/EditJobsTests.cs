@@ -1,0 +1,242 @@
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using OrientAbleTextControls;
+using RalsaLix.CustomControls;
+using RalsaLix.Forms;
+using Xunit;
+using Picture = ShapeControl2.ShapeControl2;
+
+namespace RalsaLix.Tests
+{
+    /// <summary>The property pane and the Edit commands of MainForm, run through its own handlers on a new card.</summary>
+    public class EditJobsTests
+    {
+        /// <summary>Presses and releases the mouse on an element, so PickBox and MainForm's control_MouseDown/Up run.</summary>
+        static void Press(Control c)
+        {
+            foreach (string evt in new[] { "OnMouseDown", "OnMouseUp" })
+                c.GetType().GetMethod(evt, BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+        }
+
+        /// <summary>The element added last to a face (it is brought to the front, index 0).</summary>
+        static T Newest<T>(Control face) where T : Control => face.Controls.OfType<T>().First();
+
+        static T Pane<T>(MainForm f, string name) => Ui.Field<T>(f, name);
+
+        [Fact]
+        public void PropertyPaneOfEachKindChangesTheSelectedElementLive()
+        {
+            Ui.Run(() =>
+            {
+                var f = Ui.NewCard();
+                Ui.Click(f, "tsmiText1_Click");
+                var text = Newest<LabelTransparent>(f.panel2);
+                Press(text);
+                Assert.True(Pane<Control>(f, "tabControlText").Visible);
+                Pane<TextBox>(f, "txtTextWrite").Text = "Live text";
+                Pane<NumericUpDown>(f, "numericTextRotate").Value = 30;
+                Assert.Equal("Live text", text.Text);
+                Assert.Equal(30D, text.RotationAngle);
+
+                Ui.Call(f, "btn2_Click", new Button { Text = "Q", Font = new Font(FontFamily.GenericSerif, 10F) }, System.EventArgs.Empty);
+                var symbol = Newest<OrientedTextLabel>(f.panel2);
+                Press(symbol);
+                Assert.True(Pane<Control>(f, "tabControlFontShape").Visible);
+                Pane<NumericUpDown>(f, "numericFshapeRotate").Value = 45;
+                Pane<NumericUpDown>(f, "numericFshapeBorderwidth").Value = 2;
+                Assert.Equal(45D, symbol.RotationAngle);
+                Assert.Equal(2, symbol.BorderWidth);
+
+                Ui.Click(f, "tsmiRectangle_Click");
+                var shape = Newest<CustomControl>(f.panel2);
+                Press(shape);
+                Assert.True(Pane<Control>(f, "tabControlShape").Visible);
+                Pane<NumericUpDown>(f, "numericShapeRotate").Value = 20;
+                Pane<NumericUpDown>(f, "numericShapeBorderWidth").Value = 3;
+                Assert.Equal(20F, shape.RotateAngle);
+                Assert.Equal(3, shape.BorderWidth);
+
+                Ui.Answer<SignatureBrowse>(d =>
+                {
+                    var pad = Ui.Field<Panel>(d, "panelPad");
+                    Ui.Call(d, "panelPad_MouseDown", pad, new MouseEventArgs(MouseButtons.Left, 1, 10, 20, 0));
+                    Ui.Call(d, "panelPad_MouseMove", pad, new MouseEventArgs(MouseButtons.Left, 0, 60, 20, 0));
+                    Ui.Call(d, "panelPad_MouseUp", pad, new MouseEventArgs(MouseButtons.Left, 0, 60, 20, 0));
+                    Ui.Click(d, "buttonOK_Click");
+                }, () => Ui.Click(f, "tsmiPicture1_Click"));
+                var picture = Newest<Picture>(f.panel2);
+                Press(picture);
+                Assert.True(Pane<Control>(f, "tabControlPictureBox").Visible);
+                Pane<NumericUpDown>(f, "numericImgBrightness").Value = 40;
+                Assert.Equal(40, picture.Brightness);
+
+                Ui.Click(f, "lineToolStripMenuItem_Click");
+                var line = Newest<LineControl>(f.panel2);
+                Press(line);
+                Assert.True(Pane<Control>(f, "tabControlLine").Visible);
+                Pane<NumericUpDown>(f, "numericLineWidth").Value = 5;
+                Pane<ComboBox>(f, "cmbLineStyle").SelectedIndex = 1;
+                Assert.Equal(5F, line.LineWidth);
+                Assert.Equal(DashStyle.Dash, line.lineStyle);
+
+                // A locked element shows the notice instead of its pane, and the pane no longer reaches it.
+                Ui.Click(f, "tsmiLock_Click");
+                Press(line);
+                Assert.False(Pane<Control>(f, "tabControlLine").Visible);
+                Assert.True(Pane<Control>(f, "lblBarcodeDisplay").Visible);
+                f.Dispose();
+            });
+        }
+
+        [Fact]
+        public void CopyCutAndPasteOnEachFace()
+        {
+            Ui.Run(() =>
+            {
+                var f = Ui.NewCard();
+                foreach (var face in new[] { f.panel2, f.panel3 })
+                {
+                    Ui.Click(f, face == f.panel2 ? "button1_Click" : "btnBack_Click");
+                    Ui.Click(f, "tsmiRectangle_Click");
+                    var shape = Newest<CustomControl>(face);
+                    shape.FillColor = Color.Teal;
+                    Press(shape);
+                    Ui.Click(f, "copyToolStripMenuItem_Click");
+                    Ui.Click(f, "pasteToolStripMenuItem_Click");
+                    var copy = Newest<CustomControl>(face);
+                    Assert.NotSame(shape, copy);
+                    Assert.Equal(Color.Teal, copy.FillColor);
+                    Assert.Equal(shape.Location + new Size(25, 25), copy.Location);
+
+                    Press(copy);
+                    Ui.Click(f, "cutToolStripMenuItem_Click");
+                    Assert.True(copy.IsDisposed);
+                    Assert.Single(face.Controls.OfType<CustomControl>());
+                    Ui.Click(f, "pasteToolStripMenuItem_Click");
+                    Assert.Equal(2, face.Controls.OfType<CustomControl>().Count());
+                    Press(Newest<CustomControl>(face));
+                    Assert.Same(Newest<CustomControl>(face), f.SelectedControl);
+                }
+                Assert.Equal(2, f.panel2.Controls.OfType<CustomControl>().Count());
+                f.Dispose();
+            });
+        }
+
+        [Fact]
+        public void LockRefusesDeleteAndAlignUntilUnlocked()
+        {
+            Ui.Run(() =>
+            {
+                var f = Ui.NewCard();
+                foreach (var face in new[] { f.panel2, f.panel3 })
+                {
+                    Ui.Click(f, face == f.panel2 ? "button1_Click" : "btnBack_Click");
+                    Ui.Click(f, "tsmiText1_Click");
+                    var text = Newest<LabelTransparent>(face);
+                    Press(text);
+                    Ui.Click(f, "tsmiLock_Click");
+                    Assert.True(text.LockControl);
+                    Point at = text.Location;
+                    int shown = 0;
+                    Ui.Answer<Form>(m => { shown++; m.Close(); }, () =>
+                    {
+                        Ui.Click(f, "deleteToolStripMenuItem_Click");
+                        Ui.Click(f, "tsmiLeft_Click");
+                    });
+                    Assert.Equal(2, shown);
+                    Assert.False(text.IsDisposed);
+                    Assert.Same(face, text.Parent);
+                    Assert.Equal(at, text.Location);
+
+                    Ui.Click(f, "tsmiUnlock_Click");
+                    Assert.False(text.LockControl);
+                    Ui.CloseModals(() => Ui.Click(f, "deleteToolStripMenuItem_Click"));
+                    Assert.True(text.IsDisposed);
+                    Assert.Empty(face.Controls.OfType<LabelTransparent>());
+                }
+                f.Dispose();
+            });
+        }
+
+        [Fact]
+        public void UndoAndRedoOnEachFaceKeepTheirOwnHistory()
+        {
+            Ui.Run(() =>
+            {
+                var f = Ui.NewCard();
+                Ui.Click(f, "tsmiRectangle_Click");
+                Ui.Click(f, "btnBack_Click");
+                Ui.Click(f, "tsmiCircle_Click");
+                Ui.Click(f, "lineToolStripMenuItem_Click");
+
+                Ui.Click(f, "tsmiUndo_Click");
+                Assert.Empty(f.panel3.Controls.OfType<LineControl>());
+                Assert.Equal(ShapeType2.Ellipse, f.panel3.Controls.OfType<CustomControl>().Single().Shape);
+                Assert.Single(f.panel2.Controls.OfType<CustomControl>());
+                Ui.Click(f, "tsmiRedo_Click");
+                Assert.Single(f.panel3.Controls.OfType<LineControl>());
+                Assert.Single(f.panel3.Controls.OfType<CustomControl>());
+
+                Ui.Click(f, "button1_Click");
+                Ui.Click(f, "tsmiUndo_Click");
+                Assert.Empty(f.panel2.Controls.OfType<CustomControl>());
+                Assert.Single(f.panel3.Controls.OfType<LineControl>());
+                Ui.Click(f, "tsmiRedo_Click");
+                Assert.Equal(ShapeType2.Rectangle, f.panel2.Controls.OfType<CustomControl>().Single().Shape);
+                f.Dispose();
+            });
+        }
+
+        [Fact]
+        public void AlignPutsTheElementOnEachEdgeAndTheCentreOfTheFace()
+        {
+            Ui.Run(() =>
+            {
+                var f = Ui.NewCard();
+                Ui.Click(f, "btnBack_Click");
+                Ui.Click(f, "tsmiRectangle_Click");
+                var shape = Newest<CustomControl>(f.panel3);
+                Press(shape);
+                Size face = f.panel3.Size;
+                shape.Location = new Point(7, 9);
+                Ui.Click(f, "tsmiLeft_Click");
+                Assert.Equal(new Point(0, 9), shape.Location);
+                Ui.Click(f, "tsmiTop_Click");
+                Assert.Equal(new Point(0, 0), shape.Location);
+                Ui.Click(f, "tsmiRight_Click");
+                Assert.Equal(new Point(face.Width - shape.Width, 0), shape.Location);
+                Ui.Click(f, "tsmiBottom_Click");
+                Assert.Equal(new Point(face.Width - shape.Width, face.Height - shape.Height), shape.Location);
+                Ui.Click(f, "tsmiCenter_Click");
+                Assert.Equal(new Point((face.Width - shape.Width) / 2, (face.Height - shape.Height) / 2), shape.Location);
+                f.Dispose();
+            });
+        }
+
+        [Fact]
+        public void BringToFrontAndSendToBackRestackTheElements()
+        {
+            Ui.Run(() =>
+            {
+                var f = Ui.NewCard();
+                Ui.Click(f, "tsmiRectangle_Click");
+                var first = Newest<CustomControl>(f.panel2);
+                Ui.Click(f, "tsmiCircle_Click");
+                var second = Newest<CustomControl>(f.panel2);
+                var shapes = f.panel2.Controls.OfType<CustomControl>();
+                Press(first);
+                Ui.Click(f, "tsmiBringtofront_Click");
+                Assert.Same(first, shapes.First());
+                Assert.True(first.TabIndex > second.TabIndex);
+                Ui.Click(f, "tsmiSendtoback_Click");
+                Assert.Same(first, f.panel2.Controls.Cast<Control>().Last());
+                Assert.True(first.TabIndex < second.TabIndex);
+                f.Dispose();
+            });
+        }
+    }
+}
