@@ -700,7 +700,7 @@ namespace RalsaLix
                     // Snapshots before and after the toggle make showing or hiding the grid an
                     // undoable step.
                     un();
-                    g = !g;
+                    g = !panel2.ShowGrid;
                     if (g)
                     {
                         panel2.ShowGrid = true;
@@ -715,7 +715,7 @@ namespace RalsaLix
                 else if (panel3.Visible)
                 {
                     un2();
-                    g3 = !g3;
+                    g3 = !panel3.ShowGrid;
                     if (g3)
                     {
                         panel3.ShowGrid = true;

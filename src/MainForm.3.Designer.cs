@@ -732,7 +732,7 @@ namespace RalsaLix
         {
             try
             {
-                System.Diagnostics.Process.Start("http://www.vendor.example/getitforfree.html");
+                OpenUrl("http://www.vendor.example/getitforfree.html");
             }
             catch (Exception ex)
             {

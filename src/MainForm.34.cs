@@ -144,5 +144,21 @@ namespace RalsaLix
             line.BringToFront();
             if (front) un(); else un2();
         }
+
+        /// <summary>
+        /// Opens an address with the system's browser. Mono's shell start finds xdg-open but does
+        /// not run it, so on Linux the address goes to xdg-open itself.
+        /// </summary>
+        private static void OpenUrl(string url)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                System.Diagnostics.Process.Start("xdg-open", "\"" + url + "\"");
+            }
+            else
+            {
+                System.Diagnostics.Process.Start(url);
+            }
+        }
     }
 }

@@ -549,7 +549,7 @@ namespace RalsaLix
         {
             try
             {
-                System.Diagnostics.Process.Start("http://www.facebook.com/share.php?u=http://www.product-site.example/");
+                OpenUrl("http://www.facebook.com/share.php?u=http://www.product-site.example/");
             }
             catch (Exception ex)
             {
@@ -561,7 +561,7 @@ namespace RalsaLix
         {
             try
             {
-                System.Diagnostics.Process.Start("https://www.facebook.com/plugins/like.php?href=http://www.product-site.example/");
+                OpenUrl("https://www.facebook.com/plugins/like.php?href=http://www.product-site.example/");
             }
             catch (Exception ex)
             {
@@ -573,7 +573,7 @@ namespace RalsaLix
 
             try
             {
-                System.Diagnostics.Process.Start("https://plus.google.com/share?url=http%3A%2F%2Fwww.product-site.example/");
+                OpenUrl("https://plus.google.com/share?url=http%3A%2F%2Fwww.product-site.example/");
             }
             catch (Exception ex)
             {
@@ -586,7 +586,7 @@ namespace RalsaLix
         {
             try
             {
-                System.Diagnostics.Process.Start("http://twitter.com/intent/tweet?source=sharethiscom&url=http://www.product-site.example/");
+                OpenUrl("http://twitter.com/intent/tweet?source=sharethiscom&url=http://www.product-site.example/");
             }
             catch (Exception ex)
             {

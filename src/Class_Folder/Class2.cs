@@ -25,7 +25,34 @@ namespace RalsaLix.Class_Folder
         /// Set only by the print-profile constructor or through PageSetup; the element constructors
         /// never touch it, so element records keep it null.
         /// </summary>
+        [NonSerialized]
         private PageSettings currentSetting;
+        /// <summary>
+        /// Mono cannot serialize PageSettings (its PrinterSettings holds unserializable
+        /// collections), so a print profile stores the page's orientation, margins and paper and
+        /// rebuilds the PageSettings from them when read.
+        /// </summary>
+        private bool landscape;
+        private Margins margins;
+        private PaperSize paperSize;
+        [System.Runtime.Serialization.OnSerializing]
+        private void KeepPage(System.Runtime.Serialization.StreamingContext context)
+        {
+            if (currentSetting != null)
+            {
+                landscape = currentSetting.Landscape;
+                margins = currentSetting.Margins;
+                paperSize = currentSetting.PaperSize;
+            }
+        }
+        [System.Runtime.Serialization.OnDeserialized]
+        private void RebuildPage(System.Runtime.Serialization.StreamingContext context)
+        {
+            if (paperSize != null)
+            {
+                currentSetting = new PageSettings { Landscape = landscape, Margins = margins, PaperSize = paperSize };
+            }
+        }
         /// <summary>
         /// Both names start as empty strings rather than null, so element records still return a
         /// string from ProfileName and PrinterNameSave.

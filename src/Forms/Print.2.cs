@@ -1677,7 +1677,6 @@ namespace RalsaLix.Forms
                         break;
                     }
                 }
-                graphics.Dispose();
                 GC.Collect();
             }
             catch { }

@@ -136,16 +136,12 @@ namespace RalsaLix.Forms
                             myBitmap = CursorTest.ApplyInvert(myBitmap);
                         }
 
-                        if (panel2.FlipImageHorizontal)
+                        // A flipped copy is drawn: under Mono, RotateFlip leaves a mirror-only
+                        // flip undone on a bitmap that has been drawn on, as adjusted ones are. If
+                        // both flips are set, the image ends up rotated by 180 degrees.
+                        if (panel2.FlipImageHorizontal || panel2.FlipImageVertical)
                         {
-                            // RotateFlip works in place on the clone.
-                            myBitmap.RotateFlip(RotateFlipType.RotateNoneFlipX);
-                        }
-                        if (panel2.FlipImageVertical)
-                        {
-                            // Rotate180FlipX comes to the same thing as a vertical flip. If both
-                            // flips are set, the image ends up rotated by 180 degrees.
-                            myBitmap.RotateFlip(RotateFlipType.Rotate180FlipX);
+                            myBitmap = ShapeControl.ImageTools.Adjust(myBitmap, 0, 0, 0, false, false, panel2.FlipImageHorizontal, panel2.FlipImageVertical, 100);
                         }
                         //Stretch
                         if (panel2.BackgroundImageLayout == ImageLayout.Stretch)
@@ -232,13 +228,13 @@ namespace RalsaLix.Forms
                             // panel and text 55.6 wide, this gives (int)144.4 / 2 = 72.
                             X = (int)(panel2.Width - s.Width) / 2;
                             Y = (int)(panel2.Height - s.Height) / 2;
-                            pe.Graphics.DrawString(panel2.WatermarkText, panel2.WatermarkFont, trbrush, new PointF(X + x, Y + y));
+                            DrawText(pe.Graphics, panel2.WatermarkText, panel2.WatermarkFont, trbrush, new RectangleF(X + x, Y + y, 0, 0), null);
                         }
                         else if (panel2.WatermarkAligment == "Bottom")
                         {
                             X = (int)(panel2.Width - s.Width) / 2;
                             Y = (int)(panel2.Height - s.Height);
-                            pe.Graphics.DrawString(panel2.WatermarkText, panel2.WatermarkFont, trbrush, new PointF(X + x, Y + y));
+                            DrawText(pe.Graphics, panel2.WatermarkText, panel2.WatermarkFont, trbrush, new RectangleF(X + x, Y + y, 0, 0), null);
                         }
                         else if (panel2.WatermarkAligment == "Top")
                         {
@@ -246,7 +242,7 @@ namespace RalsaLix.Forms
                             // "Top" puts the text one fifteenth of the free height below the top
                             // edge, not right at the edge.
                             Y = (int)(panel2.Height - s.Height) / 15;
-                            pe.Graphics.DrawString(panel2.WatermarkText, panel2.WatermarkFont, trbrush, new PointF(X + x, Y + y));
+                            DrawText(pe.Graphics, panel2.WatermarkText, panel2.WatermarkFont, trbrush, new RectangleF(X + x, Y + y, 0, 0), null);
                         }
                         else if (panel2.WatermarkAligment == "Diagonal Up")
                         {
@@ -259,7 +255,7 @@ namespace RalsaLix.Forms
                             pe.Graphics.TranslateTransform(-(rec.Location.X + (rec.Width / 2)), -(rec.Location.Y + (rec.Height / 2)));
                             X = (int)(panel2.Width - s.Width) / 2;
                             Y = (int)(panel2.Height - s.Height) / 2;
-                            pe.Graphics.DrawString(panel2.WatermarkText, panel2.WatermarkFont, trbrush, new PointF(X + x, Y + y));
+                            DrawText(pe.Graphics, panel2.WatermarkText, panel2.WatermarkFont, trbrush, new RectangleF(X + x, Y + y, 0, 0), null);
                             // This leaves the transform scaled by S_X and S_Y. The other
                             // alignments leave it unscaled or frame-scaled until the next layer
                             // resets it.
@@ -414,7 +410,7 @@ namespace RalsaLix.Forms
                 // scales with the panel.
                 fontDemo = ShapeControl.ShapeControl.AppropriateFont(pe.Graphics, 6F, 50F, rec.Size, textDemo, fontDemo, out size);
                 //Drawing Logic for demo page printing
-                pe.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(x * (131.25f / 126.0f), y * (131.25f / 126.0f), panel2.Width, panel2.Height), strformatDemo);
+                DrawText(pe.Graphics, textDemo, fontDemo, myBrushDemo, new RectangleF(x * (131.25f / 126.0f), y * (131.25f / 126.0f), panel2.Width, panel2.Height), strformatDemo);
 
                 #endregion
                 pe.Graphics.ResetTransform();
@@ -443,9 +439,29 @@ namespace RalsaLix.Forms
                 fontDemo = ShapeControl.ShapeControl.AppropriateFont(pe.Graphics, 6F, 50F, rec.Size, textDemo, fontDemo, out size);
                 // This is the same drawing as the normal path, so the notice still prints after
                 // any failure above. An exception here is not caught.
-                pe.Graphics.DrawString(textDemo, fontDemo, myBrushDemo, new RectangleF(x * (131.25f / 126.0f), y * (131.25f / 126.0f), panel2.Width, panel2.Height), strformatDemo);
+                DrawText(pe.Graphics, textDemo, fontDemo, myBrushDemo, new RectangleF(x * (131.25f / 126.0f), y * (131.25f / 126.0f), panel2.Width, panel2.Height), strformatDemo);
                 pe.Graphics.ResetTransform();
                 pe.Graphics.ScaleTransform(S_X, S_Y);
+            }
+        }
+
+        /// <summary>
+        /// Draws text as DrawString does. On the printer, Mono's Graphics (libgdiplus on a
+        /// PostScript page) sizes and places DrawString text in points instead of the page's
+        /// 1/100 inch, 100/72 too far from the page corner, and clips it to the layout rectangle
+        /// where that should be, so text vanished below the first row of cards. There the text
+        /// is filled as a path, which it places right (100 path units an inch).
+        /// </summary>
+        private void DrawText(Graphics g, string s, Font font, Brush brush, RectangleF rect, StringFormat format)
+        {
+            if (!pageCountAllow)
+            {
+                g.DrawString(s, font, brush, rect, format);
+                return;
+            }
+            using (GraphicsPath path = ShapeControl.ShapeControl.GetStringPath(s, 100f, rect, font, format))
+            {
+                g.FillPath(brush, path);
             }
         }
 

@@ -548,12 +548,11 @@ namespace RalsaLix.Forms
                                     if (ss.InvertColor == true)
                                         myBitmap = CursorTest.ApplyInvert(myBitmap);
 
-                                    // Rotate180FlipX gives the same result as a vertical flip
-                                    // (RotateNoneFlipY). If both flags are set, both flips apply.
-                                    if (ss.FlipImageHorizontal == true)
-                                        myBitmap.RotateFlip(RotateFlipType.RotateNoneFlipX);
-                                    if (ss.FlipImageVertical == true)
-                                        myBitmap.RotateFlip(RotateFlipType.Rotate180FlipX);
+                                    // A flipped copy is drawn: under Mono, RotateFlip leaves a
+                                    // mirror-only flip undone on a bitmap that has been drawn on,
+                                    // as the adjusted one is. If both flags are set, both flips apply.
+                                    if (ss.FlipImageHorizontal || ss.FlipImageVertical)
+                                        myBitmap = ShapeControl.ImageTools.Adjust(myBitmap, 0, 0, 0, false, false, ss.FlipImageHorizontal, ss.FlipImageVertical, 100);
                                     // Rotation comes after all colour changes and flips, with
                                     // transparent fill for the uncovered corners. The result is
                                     // then stretched into rect by DrawImage.
@@ -764,13 +763,13 @@ namespace RalsaLix.Forms
                                         // unwidened size. Wrapped text gets 10 extra units and the
                                         // other modes get 5.
                                         rect.Width = rect.Width + 5;
-                                        g.DrawString(cs, lb.Font, new SolidBrush(Color.FromArgb(opec, lb.ForeColor)), rect, StringFormat.GenericDefault);
+                                        DrawText(g, cs, lb.Font, new SolidBrush(Color.FromArgb(opec, lb.ForeColor)), rect, StringFormat.GenericDefault);
                                         rect.Width = rect.Width - 5;
                                     }
                                     else if ((lb.Wordwrap == true) && cs != "")
                                     {
                                         rect.Width = rect.Width + 10;
-                                        g.DrawString(cs, lb.Font, new SolidBrush(Color.FromArgb(opec, lb.ForeColor)), rect, format);
+                                        DrawText(g, cs, lb.Font, new SolidBrush(Color.FromArgb(opec, lb.ForeColor)), rect, format);
                                         rect.Width = rect.Width - 10;
                                     }
                                     else if (lb.Wordsrink == true && cs != "")
@@ -780,7 +779,7 @@ namespace RalsaLix.Forms
                                         // In shrink mode, a font is chosen with a size between 8
                                         // and 50 that fits the widened rectangle.
                                         Font f = ShapeControl.ShapeControl.AppropriateFont(g, 8, 50, rect.Size, cs, lb.Font, out fitSize);
-                                        g.DrawString(cs, f, new SolidBrush(Color.FromArgb(opec, lb.ForeColor)), rect, format);
+                                        DrawText(g, cs, f, new SolidBrush(Color.FromArgb(opec, lb.ForeColor)), rect, format);
                                         rect.Width = rect.Width - 5;
                                     }
                                 }

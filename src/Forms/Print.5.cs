@@ -224,12 +224,17 @@ namespace RalsaLix.Forms
 
                         GC.Collect();
                         PrintPreviewDialog ppd = new PrintPreviewDialog();
-                        ((ToolStripButton)((ToolStrip)ppd.Controls[1]).Items[0]).Visible = false;
+                        // Mono's preview dialog holds a ToolBar first, its Print button first.
+                        ((ToolBar)ppd.Controls[0]).Buttons[0].Visible = false;
 
                         ppd.Document = PD;
+                        // Mono's preview leaves its own print controller on PD; a later print
+                        // must go to the printer again.
+                        PrintController printController = PD.PrintController;
                         // The dialog is modal, so the lines after it run only once the preview
                         // window has been closed.
                         ppd.ShowDialog();
+                        PD.PrintController = printController;
 
                         ppd.Dispose();
                         // SetDefaultValue runs after the dialog closes so state changed for this

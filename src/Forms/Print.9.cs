@@ -833,11 +833,12 @@ namespace RalsaLix.Forms
         }
 
         /// <summary>
-        /// Bare names of the files in path that match filter, in the order GetFiles gives them.
+        /// Bare names of the files in path that match filter, in the order GetFiles gives them;
+        /// none while the DataSet folder has not been made.
         /// </summary>
         private static string[] GetFileNames(string path, string filter)
         {
-            string[] names = Directory.GetFiles(path, filter);
+            string[] names = Directory.Exists(path) ? Directory.GetFiles(path, filter) : new string[0];
             for (int k = 0; k < names.Length; k++)
             {
                 names[k] = Path.GetFileName(names[k]);

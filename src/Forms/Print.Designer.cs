@@ -18,6 +18,7 @@ namespace RalsaLix.Forms
             this.comboBox2 = new System.Windows.Forms.ComboBox();
             this.button1 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
+            this.button5 = new System.Windows.Forms.Button();
             this.btnOK = new System.Windows.Forms.Button();
             this.label10 = new System.Windows.Forms.Label();
             this.barcode = new ShapeControl.ShapeControl();
@@ -132,6 +133,7 @@ namespace RalsaLix.Forms
             this.groupBox2.Controls.Add(this.comboBox2);
             this.groupBox2.Controls.Add(this.button1);
             this.groupBox2.Controls.Add(this.button2);
+            this.groupBox2.Controls.Add(this.button5);
             this.groupBox2.Controls.Add(this.btnOK);
             this.groupBox2.Controls.Add(this.label10);
             this.groupBox2.Name = "groupBox2";
@@ -189,6 +191,14 @@ namespace RalsaLix.Forms
             this.button2.Size = new System.Drawing.Size(95, 25);
             this.button2.Text = "Close";
             this.button2.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            //
+            // button5
+            //
+            this.button5.Name = "button5";
+            this.button5.Location = new System.Drawing.Point(182, 15);
+            this.button5.Size = new System.Drawing.Size(54, 25);
+            this.button5.Text = "Printers";
+            this.button5.Click += new System.EventHandler(this.button5_Click);
             //
             // btnOK
             //
@@ -1012,5 +1022,7 @@ namespace RalsaLix.Forms
             this.panelCellMargin.ResumeLayout(false);
             this.ResumeLayout(false);
         }
+
+        private System.Windows.Forms.Button button5;
     }
 }

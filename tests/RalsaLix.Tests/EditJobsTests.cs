@@ -27,6 +27,14 @@ namespace RalsaLix.Tests
 
         static T Pane<T>(MainForm f, string name) => Ui.Field<T>(f, name);
 
+        /// <summary>Clicks a toolbar button as a user does: it must be enabled.</summary>
+        static void Tool(MainForm f, string name)
+        {
+            var item = Ui.Field<ToolStripItem>(f, name);
+            Assert.True(item.Enabled, name + " is disabled");
+            item.PerformClick();
+        }
+
         [Fact]
         public void PropertyPaneOfEachKindChangesTheSelectedElementLive()
         {
@@ -82,9 +90,18 @@ namespace RalsaLix.Tests
                 Pane<ComboBox>(f, "cmbLineStyle").SelectedIndex = 1;
                 Assert.Equal(5F, line.LineWidth);
                 Assert.Equal(DashStyle.Dash, line.lineStyle);
+                // The next line selected shows its own values, and the pane's refill leaves both lines as they are.
+                Ui.Click(f, "lineToolStripMenuItem_Click");
+                var other = Newest<LineControl>(f.panel2);
+                Press(other);
+                Assert.Equal(1M, Pane<NumericUpDown>(f, "numericLineWidth").Value);
+                Assert.Equal(new Size(100, 20), other.Size);
+                Assert.Equal(DashStyle.Solid, other.lineStyle);
+                Assert.Equal(5F, line.LineWidth);
 
-                // A locked element shows the notice instead of its pane, and the pane no longer reaches it.
-                Ui.Click(f, "tsmiLock_Click");
+                // A locked element shows the notice instead of its pane.
+                Press(line);
+                Tool(f, "tsmiLock");
                 Press(line);
                 Assert.False(Pane<Control>(f, "tabControlLine").Visible);
                 Assert.True(Pane<Control>(f, "lblBarcodeDisplay").Visible);
@@ -105,18 +122,18 @@ namespace RalsaLix.Tests
                     var shape = Newest<CustomControl>(face);
                     shape.FillColor = Color.Teal;
                     Press(shape);
-                    Ui.Click(f, "copyToolStripMenuItem_Click");
-                    Ui.Click(f, "pasteToolStripMenuItem_Click");
+                    Tool(f, "copy");
+                    Tool(f, "paste");
                     var copy = Newest<CustomControl>(face);
                     Assert.NotSame(shape, copy);
                     Assert.Equal(Color.Teal, copy.FillColor);
                     Assert.Equal(shape.Location + new Size(25, 25), copy.Location);
 
                     Press(copy);
-                    Ui.Click(f, "cutToolStripMenuItem_Click");
+                    Tool(f, "cut");
                     Assert.True(copy.IsDisposed);
                     Assert.Single(face.Controls.OfType<CustomControl>());
-                    Ui.Click(f, "pasteToolStripMenuItem_Click");
+                    Tool(f, "paste");
                     Assert.Equal(2, face.Controls.OfType<CustomControl>().Count());
                     Press(Newest<CustomControl>(face));
                     Assert.Same(Newest<CustomControl>(face), f.SelectedControl);
@@ -127,7 +144,7 @@ namespace RalsaLix.Tests
         }
 
         [Fact]
-        public void LockRefusesDeleteAndAlignUntilUnlocked()
+        public void LockRefusesAlignDeleteAndCutUntilUnlocked()
         {
             Ui.Run(() =>
             {
@@ -138,23 +155,25 @@ namespace RalsaLix.Tests
                     Ui.Click(f, "tsmiText1_Click");
                     var text = Newest<LabelTransparent>(face);
                     Press(text);
-                    Ui.Click(f, "tsmiLock_Click");
+                    Tool(f, "tsmiLock");
                     Assert.True(text.LockControl);
                     Point at = text.Location;
                     int shown = 0;
                     Ui.Answer<Form>(m => { shown++; m.Close(); }, () =>
                     {
-                        Ui.Click(f, "deleteToolStripMenuItem_Click");
                         Ui.Click(f, "tsmiLeft_Click");
+                        Tool(f, "delete");
+                        Tool(f, "cut");
                     });
-                    Assert.Equal(2, shown);
+                    Assert.Equal(3, shown);
                     Assert.False(text.IsDisposed);
                     Assert.Same(face, text.Parent);
                     Assert.Equal(at, text.Location);
 
-                    Ui.Click(f, "tsmiUnlock_Click");
+                    Press(text);
+                    Tool(f, "tsmiUnlock");
                     Assert.False(text.LockControl);
-                    Ui.CloseModals(() => Ui.Click(f, "deleteToolStripMenuItem_Click"));
+                    Ui.CloseModals(() => Tool(f, "delete"));
                     Assert.True(text.IsDisposed);
                     Assert.Empty(face.Controls.OfType<LabelTransparent>());
                 }
@@ -169,24 +188,33 @@ namespace RalsaLix.Tests
             {
                 var f = Ui.NewCard();
                 Ui.Click(f, "tsmiRectangle_Click");
+                var shape = Newest<CustomControl>(f.panel2);
+                shape.FillColor = Color.Teal;
+                Point at = shape.Location;
+                Press(shape);
+                Tool(f, "delete");
+                Assert.Empty(f.panel2.Controls.OfType<CustomControl>());
+
                 Ui.Click(f, "btnBack_Click");
                 Ui.Click(f, "tsmiCircle_Click");
                 Ui.Click(f, "lineToolStripMenuItem_Click");
-
-                Ui.Click(f, "tsmiUndo_Click");
+                Tool(f, "undo2");
                 Assert.Empty(f.panel3.Controls.OfType<LineControl>());
                 Assert.Equal(ShapeType2.Ellipse, f.panel3.Controls.OfType<CustomControl>().Single().Shape);
-                Assert.Single(f.panel2.Controls.OfType<CustomControl>());
-                Ui.Click(f, "tsmiRedo_Click");
+                Tool(f, "redo2");
                 Assert.Single(f.panel3.Controls.OfType<LineControl>());
                 Assert.Single(f.panel3.Controls.OfType<CustomControl>());
-
-                Ui.Click(f, "button1_Click");
-                Ui.Click(f, "tsmiUndo_Click");
                 Assert.Empty(f.panel2.Controls.OfType<CustomControl>());
+
+                // The front face's own history brings the deleted shape back, as it was.
+                Ui.Click(f, "button1_Click");
+                Tool(f, "undo1");
+                var back = f.panel2.Controls.OfType<CustomControl>().Single();
+                Assert.Equal(Color.Teal, back.FillColor);
+                Assert.Equal(at, back.Location);
                 Assert.Single(f.panel3.Controls.OfType<LineControl>());
-                Ui.Click(f, "tsmiRedo_Click");
-                Assert.Equal(ShapeType2.Rectangle, f.panel2.Controls.OfType<CustomControl>().Single().Shape);
+                Tool(f, "redo1");
+                Assert.Empty(f.panel2.Controls.OfType<CustomControl>());
                 f.Dispose();
             });
         }
@@ -229,12 +257,36 @@ namespace RalsaLix.Tests
                 var second = Newest<CustomControl>(f.panel2);
                 var shapes = f.panel2.Controls.OfType<CustomControl>();
                 Press(first);
-                Ui.Click(f, "tsmiBringtofront_Click");
+                Tool(f, "tsmiBringtofront");
                 Assert.Same(first, shapes.First());
                 Assert.True(first.TabIndex > second.TabIndex);
-                Ui.Click(f, "tsmiSendtoback_Click");
+                Press(first);
+                Tool(f, "tsmiSendtoback");
                 Assert.Same(first, f.panel2.Controls.Cast<Control>().Last());
                 Assert.True(first.TabIndex < second.TabIndex);
+                f.Dispose();
+            });
+        }
+
+        [Fact]
+        public void PasteAndUndoRescaleToTheZoomShown()
+        {
+            Ui.Run(() =>
+            {
+                var f = Ui.NewCard();
+                Ui.Click(f, "tsmiRectangle_Click");
+                var shape = Newest<CustomControl>(f.panel2);
+                Rectangle r = shape.Bounds;
+                Press(shape);
+                Tool(f, "copy");
+                Tool(f, "delete");
+                f.comboBox1.SelectedIndex = 1; // 200 %
+                Tool(f, "paste");
+                Assert.Equal(new Rectangle((r.X + 25) * 2, (r.Y + 25) * 2, r.Width * 2, r.Height * 2), Newest<CustomControl>(f.panel2).Bounds);
+                Tool(f, "undo1");
+                Assert.Empty(f.panel2.Controls.OfType<CustomControl>());
+                Tool(f, "undo1");
+                Assert.Equal(new Rectangle(r.X * 2, r.Y * 2, r.Width * 2, r.Height * 2), f.panel2.Controls.OfType<CustomControl>().Single().Bounds);
                 f.Dispose();
             });
         }

@@ -20,17 +20,7 @@ namespace RalsaLix.Tests
         /// Answers the first visible modal form that match accepts (Ui.Answer would pick the
         /// wizard itself, which is also modal, before a dialog it opens).
         /// </summary>
-        static void AnswerWhere(Func<Form, bool> match, Action<Form> answer, Action body)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal && match(x));
-                if (f != null) { timer.Stop(); try { answer(f); } finally { timer.Start(); } }
-            };
-            timer.Start();
-            try { body(); } finally { timer.Stop(); timer.Dispose(); }
-        }
+        static void AnswerWhere(Func<Form, bool> match, Action<Form> answer, Action body) => Ui.Answer(match, answer, body);
 
         /// <summary>Mono shows a common dialog in a form of its own; this is the dialog behind it.</summary>
         static CommonDialog Owner(Form f)
@@ -47,18 +37,7 @@ namespace RalsaLix.Tests
             typeof(T).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
 
         /// <summary>Chooses path in each file dialog that opens while body runs, as a user types it and clicks Open.</summary>
-        static void PickFile(string path, Action body) => AnswerWhere(f => Owner(f) is FileDialog, f =>
-        {
-            var d = (FileDialog)Owner(f);
-            var fields = typeof(FileDialog).GetFields(BindingFlags.Instance | BindingFlags.NonPublic);
-            // The dialog opens in the folder it last used, or the Desktop: go to the file's folder first.
-            var view = fields.Single(x => x.FieldType.Name == "MWFFileView").GetValue(d);
-            view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(view, new object[] { null, Path.GetDirectoryName(path) });
-            var name = fields.Where(x => x.FieldType == typeof(ComboBox)).Select(x => (ComboBox)x.GetValue(d))
-                .First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-            name.Text = path;
-            Press(d, "OnClickOpenSaveButton");
-        }, body);
+        static void PickFile(string path, Action body) => AnswerWhere(f => Owner(f) is FileDialog, f => Ui.ChooseFile(f, path), body);
 
         /// <summary>Chooses colour c in each colour dialog that opens while body runs.</summary>
         static void PickColor(Color c, Action body) => AnswerWhere(f => Owner(f) is ColorDialog, f =>

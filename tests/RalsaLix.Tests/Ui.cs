@@ -14,9 +14,16 @@ namespace RalsaLix.Tests
     {
         static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
 
+        static Exception thrown;
+
         static Ui()
         {
-            var t = new Thread(() => { foreach (var a in work.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+            var t = new Thread(() =>
+            {
+                // An exception escaping an event handler fails the test instead of opening a dialog.
+                Application.ThreadException += (s, e) => thrown = thrown ?? e.Exception;
+                foreach (var a in work.GetConsumingEnumerable()) a();
+            }) { IsBackground = true };
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
         }
@@ -28,7 +35,19 @@ namespace RalsaLix.Tests
             {
                 work.Add(() =>
                 {
+                    thrown = null;
+                    // A modal form nobody answers is closed after a minute, so the test fails instead of hanging.
+                    var watchdog = new System.Windows.Forms.Timer { Interval = 60000 };
+                    watchdog.Tick += (s, e) =>
+                    {
+                        watchdog.Interval = 1000;
+                        var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
+                        if (f != null) { thrown = thrown ?? new TimeoutException(f.Text + " was left open"); f.Close(); }
+                    };
+                    watchdog.Start();
                     try { body(); } catch (Exception e) { error = e; }
+                    watchdog.Dispose();
+                    error = error ?? thrown;
                     // Each test starts with no form left open by the one before.
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
                     done.Set();
@@ -39,30 +58,71 @@ namespace RalsaLix.Tests
         }
 
         /// <summary>While body runs, each modal form of type T that opens is handed to answer.</summary>
-        public static void Answer<T>(Action<T> answer, Action body) where T : Form
+        public static void Answer<T>(Action<T> answer, Action body) where T : Form => Answer(f => f is T, f => answer((T)f), body);
+
+        /// <summary>While body runs, each modal form that matches and opens is handed to answer.</summary>
+        public static void Answer(Func<Form, bool> match, Action<Form> answer, Action body)
         {
+            Exception error = null;
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var f = Application.OpenForms.OfType<T>().LastOrDefault(x => x.Visible && x.Modal);
-                if (f != null) { timer.Stop(); try { answer(f); } finally { timer.Start(); } }
+                var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal && match(x));
+                if (f == null || Listing(f)) return;
+                timer.Stop();
+                try { answer(f); }
+                catch (Exception x) { error = error ?? x; f.Close(); }
+                timer.Start();
             };
             timer.Start();
             try { body(); } finally { timer.Stop(); timer.Dispose(); }
+            if (error != null) throw new Exception(error.Message, error);
         }
 
         /// <summary>Closes every message box (and other modal forms) that opens while body runs.</summary>
         public static void CloseModals(Action body) => Answer<Form>(f => f.Close(), body);
 
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static FileDialog Owner(Form f) => f.GetType().GetField("owner", Any)?.GetValue(f) as FileDialog;
+
+        /// <summary>
+        /// Mono lists a file dialog's folder on a worker thread that posts to the dialog: answering
+        /// before it ends kills the run.
+        /// </summary>
+        static bool Listing(Form f)
+        {
+            var vfs = Owner(f) == null ? null : typeof(FileDialog).GetField("vfs", Any).GetValue(Owner(f));
+            return vfs != null && vfs.GetType().GetField("worker", Any).GetValue(vfs) is Thread t && t.IsAlive;
+        }
+
+        static readonly System.Collections.Generic.HashSet<Form> moved = new System.Collections.Generic.HashSet<Form>();
+
+        /// <summary>
+        /// Types path into a Mono file dialog and presses Open or Save. The folder a dialog opens in
+        /// may not exist, so the first call on a dialog only moves it to the file's folder; the
+        /// caller's next tick, once that folder is listed, answers it.
+        /// </summary>
+        public static void ChooseFile(Form f, string path)
+        {
+            var view = typeof(FileDialog).GetFields(Any).Single(x => x.FieldType.Name == "MWFFileView").GetValue(Owner(f));
+            if (moved.Add(f))
+            {
+                view.GetType().GetMethod("ChangeDirectory", new[] { typeof(object), typeof(string) }).Invoke(view, new object[] { null, System.IO.Path.GetDirectoryName(path) });
+                return;
+            }
+            All(f).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            typeof(FileDialog).GetMethod("OnClickOpenSaveButton", Any).Invoke(Owner(f), new object[] { null, EventArgs.Empty });
+        }
+
         /// <summary>
         /// Answers a Mono file dialog (Open or Save) with the given path, and any other modal form
         /// (a message box) with its button titled answer.
         /// </summary>
-        public static void FileDialog(string path, Action body, string answer = "No") => Answer<Form>(f =>
+        public static void FileDialog(string path, Action body, string answer = "No") => Answer(f => true, f =>
         {
-            var name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-            var button = All(f).OfType<Button>().FirstOrDefault(b => name != null ? b.Text.Contains("Open") || b.Text.Contains("Save") : b.Text.Replace("&", "") == answer);
-            if (name != null) name.Text = path;
+            if (Owner(f) != null) { ChooseFile(f, path); return; }
+            var button = All(f).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == answer);
             if (button != null) button.PerformClick(); else f.Close();
         }, body);
 
