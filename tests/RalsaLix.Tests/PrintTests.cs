@@ -36,11 +36,11 @@ namespace RalsaLix.Tests
         /// Pixels of page (dpi dots an inch) that match, in part (fractions of a card) of the card
         /// whose top left corner is at (x, y) inches.
         /// </summary>
-        static int Count(Bitmap page, float dpi, float x, float y, RectangleF part, Func<Color, bool> match)
+        static int Count(Bitmap page, float dpi, float x, float y, RectangleF part, Func<Color, bool> match, float w = W, float h = H)
         {
             int n = 0;
-            for (int i = (int)((x + part.Left * W) * dpi); i < (int)((x + part.Right * W) * dpi); i++)
-                for (int j = (int)((y + part.Top * H) * dpi); j < (int)((y + part.Bottom * H) * dpi); j++)
+            for (int i = (int)((x + part.Left * w) * dpi); i < (int)((x + part.Right * w) * dpi); i++)
+                for (int j = (int)((y + part.Top * h) * dpi); j < (int)((y + part.Bottom * h) * dpi); j++)
                     if (match(page.GetPixel(i, j))) n++;
             return n;
         }
@@ -179,6 +179,10 @@ namespace RalsaLix.Tests
                     Assert.Equal("Default Print Profile", F<ListBox>(p, "listBoxPrintProfile").SelectedItem);
                     Assert.Equal("PDF", F<ComboBox>(p, "cmbPrinter").SelectedItem);
                     Assert.Equal(10, F<NumericUpDown>(p, "numericMaximumCell").Value);
+                    // Printers lists the installed printers, the default one chosen.
+                    object chosen = null;
+                    Over(p, d => { chosen = F<ListBox>(d, "listPrinters").SelectedItem; d.Close(); }, () => F<Button>(p, "button5").PerformClick());
+                    Assert.Equal("PDF", chosen);
                     F<NumericUpDown>(p, "textBox2").Value = 12;
                     AssertSheets(Preview(p), 100, 12);
                     // Printing after a preview goes to the printer, not to the preview again.
@@ -190,6 +194,9 @@ namespace RalsaLix.Tests
 
         /// <summary>The colour at (fx, fy) (fractions of a card) of the card whose top left corner is at (x, y) inches.</summary>
         static Color At(Bitmap page, float dpi, float x, float y, float fx, float fy) => page.GetPixel((int)((x + fx * W) * dpi), (int)((y + fy * H) * dpi));
+
+        static void Near(Color expected, Color actual) =>
+            Assert.True(Math.Abs(expected.R - actual.R) + Math.Abs(expected.G - actual.G) + Math.Abs(expected.B - actual.B) < 40, expected + " but " + actual);
 
         static bool Lime(Color c) => c.G > 170 && c.R < 90 && c.B < 90;
         static bool Dark(Color c) => c.R < 70 && c.G < 70 && c.B < 70;
@@ -240,10 +247,9 @@ namespace RalsaLix.Tests
                     // Both sides: the back does not fit beside its front on A5, so it goes under it
                     // turned round; one card a sheet.
                     F<CheckBox>(p, "checkBackSide").Checked = true;
+                    Assert.Equal(1, F<NumericUpDown>(p, "numericMaximumCell").Value);
                     F<NumericUpDown>(p, "textBox2").Value = 2;
                     var pages = Preview(p);
-                    Console.WriteLine("DBG max " + F<NumericUpDown>(p, "numericMaximumCell").Value + " txt " + F<TextBox>(p, "txtWidth1").Text + " " + F<TextBox>(p, "txtHelght1").Text + " pages " + pages.Length);
-                    for (int q = 0; q < pages.Length; q++) pages[q].Save("/tmp/pp/t2_" + q + ".png");
                     Assert.Equal(2, pages.Length);
                     Assert.Equal(new Size(584, 826), pages[0].Size);
                     foreach (var page in pages)
@@ -252,11 +258,11 @@ namespace RalsaLix.Tests
                         Assert.True(Dark(At(page, 100, 0, H, 0.05f, 0.1f)) && Lime(At(page, 100, 0, H, 0.95f, 0.9f)), "the back is not turned");
                     }
 
-                    // Back only: the backs go down the sheet the right way up.
+                    // Back only: the backs go down the sheet the right way up, three a sheet.
                     F<CheckBox>(p, "checkFrontSide").Checked = false;
+                    Assert.Equal(3, F<NumericUpDown>(p, "numericMaximumCell").Value);
+                    F<NumericUpDown>(p, "textBox2").Value = 2;
                     pages = Preview(p);
-                    Console.WriteLine("DBG max " + F<NumericUpDown>(p, "numericMaximumCell").Value + " pages " + pages.Length);
-                    for (int q = 0; q < pages.Length; q++) pages[q].Save("/tmp/pp/t3_" + q + ".png");
                     Assert.Single(pages);
                     for (int k = 0; k < 2; k++)
                         Assert.True(Lime(At(pages[0], 100, 0, k * H, 0.05f, 0.1f)) && Dark(At(pages[0], 100, 0, k * H, 0.95f, 0.9f)), "back " + k);
@@ -276,6 +282,133 @@ namespace RalsaLix.Tests
                     Assert.Equal(new[] { "Are you sure want to delete selected print profile?" }, messages);
                     Assert.False(File.Exists(file));
                     Assert.Equal(new object[] { "Default Print Profile" }, list.Items.Cast<object>());
+                });
+                f.Dispose();
+            });
+        }
+
+        /// <summary>A picture file: its left half black, its right half c.</summary>
+        static string Halves(Color c)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "print_" + Guid.NewGuid().ToString("N") + ".png");
+            using (var b = new Bitmap(40, 20))
+            {
+                using (var g = Graphics.FromImage(b)) { g.Clear(Color.Black); g.FillRectangle(new SolidBrush(c), 20, 0, 20, 20); }
+                b.Save(path);
+            }
+            return path;
+        }
+
+        [Fact]
+        public void BatchPrintGivesEachCardItsMergeRowAndDataLinesWithItsOwnBarcode()
+        {
+            Ui.Run(() =>
+            {
+                var f = Ui.NewCard();
+                var table = new DataTable();
+                table.Columns.Add("Name");
+                foreach (string name in new[] { "I", "MMMMMMMMMM", "I" }) table.Rows.Add(name);
+                f.MainTable = table;
+                // A label bound to the merge table's first column, as the wizard binds one.
+                Ui.Click(f, "tsmiText1_Click");
+                var label = f.panel2.Controls.OfType<LabelTransparent>().Single();
+                label.Name = "nameExcel";
+                label.XOffset = 1;
+                label.Location = new Point(4, 4);
+                // A picture (shown flipped) and a barcode bound to data lists.
+                Ui.Answer<SignatureBrowse>(d =>
+                {
+                    var pad = F<Panel>(d, "panelPad");
+                    Ui.Call(d, "panelPad_MouseDown", pad, new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0));
+                    Ui.Call(d, "panelPad_MouseUp", pad, new MouseEventArgs(MouseButtons.Left, 0, 60, 40, 0));
+                    Ui.Click(d, "buttonOK_Click");
+                }, () => Ui.Click(f, "tsmiPicture1_Click"));
+                var pic = f.panel2.Controls.OfType<Picture>().Single();
+                pic.Bounds = new Rectangle(200, 130, 100, 60);
+                pic.Datasource = 1;
+                pic.DataSetName2 = "pics.txt";
+                pic.FlipImageHorizontal = true;
+                Ui.Click(f, "tsmiBarcode_Click");
+                var bar = f.panel2.Controls.OfType<Picture>().Single(c => c.Name == "BARCODE");
+                bar.Bounds = new Rectangle(4, 26, 200, 54);
+                bar.Encoding = 19;                                                     // Code 128
+                bar.Width2 = 100;
+                bar.Height2 = 10;
+                bar.Foreground = Color.Black;
+                bar.BackColors = Color.White;
+                bar.Datasource = 1;
+                bar.DataSetName2 = "codes.txt";
+                string dataSet = Path.Combine(Application.StartupPath, "DataSet");
+                Directory.CreateDirectory(dataSet);
+                var colours = new[] { Color.Red, Color.Lime, Color.Blue };
+                var pictures = colours.Select(Halves).ToArray();
+                File.WriteAllText(Path.Combine(dataSet, "pics.txt"), string.Join("\n", pictures));
+                File.WriteAllText(Path.Combine(dataSet, "codes.txt"), "1001\r\n2002\r\n3003\r\n");
+                try
+                {
+                    OnPrint(f, p =>
+                    {
+                        Assert.True(F<CheckBox>(p, "checkBox1").Checked);          // spreadsheet mode, as the table has rows
+                        Assert.Equal(3, F<NumericUpDown>(p, "textBox2").Value);      // one card a row or line
+                        var page = Preview(p).Single();
+                        var ink = new int[3];
+                        for (int k = 0; k < 3; k++)
+                        {
+                            float x = k % 2 * W, y = k / 2 * H;
+                            ink[k] = Count(page, 100, x, y, new RectangleF(0, 0, 0.9f, 0.1f), Ink);
+                            Near(colours[k], At(page, 100, x, y, 212 / 324f, 160 / 204f));
+                            Near(Color.Black, At(page, 100, x, y, 288 / 324f, 160 / 204f));
+                            using (var code = page.Clone(new Rectangle((int)(x * 100), (int)((y + 24 / 96f) * 100), 220, 62), page.PixelFormat))
+                                Assert.Equal((k + 1) * 1001 + "", new ZXing.BarcodeReader().Decode(code)?.Text);
+                        }
+                        Assert.True(ink[1] > 3 * ink[0] && ink[1] > 3 * ink[2], string.Join(" ", ink));
+                    });
+                }
+                finally
+                {
+                    Directory.Delete(dataSet, true);
+                    foreach (string x in pictures) File.Delete(x);
+                    f.Dispose();
+                }
+            });
+        }
+
+        [Fact]
+        public void FitToFrameFillsThePageAndDivideCardHalvesEachCard()
+        {
+            Ui.Run(() =>
+            {
+                var f = BlueCard();
+                OnPrint(f, p =>
+                {
+                    // Full Page: each card is stretched over the A4 sheet (8.27 x 11.69 in), one a sheet.
+                    F<CheckBox>(p, "chkFittoframe").Checked = true;
+                    Assert.Equal("Full Page", F<ComboBox>(p, "cmbFittoFrame").SelectedItem);
+                    Assert.Equal(1, F<NumericUpDown>(p, "numericMaximumCell").Value);
+                    F<NumericUpDown>(p, "textBox2").Value = 2;
+                    var pages = Preview(p);
+                    Assert.Equal(2, pages.Length);
+                    foreach (var page in pages)
+                    {
+                        foreach (var corner in new[] { new RectangleF(0.95f, 0, 0.05f, 0.05f), new RectangleF(0, 0.95f, 0.05f, 0.05f) })
+                            Assert.Equal(0, Count(page, 100, 0, 0, corner, c => !Blue(c), 8.2f, 11.6f));
+                        Assert.True(Count(page, 100, 0, 0, Band, Ink, 8.27f, 11.69f) > 4000, "no demo text on the full-page card");
+                    }
+
+                    // Divide card: each card is squashed to half its height, 22 a sheet.
+                    F<CheckBox>(p, "chkFittoframe").Checked = false;
+                    F<CheckBox>(p, "chkDivideCard").Checked = true;
+                    Assert.Equal(22, F<NumericUpDown>(p, "numericMaximumCell").Value);
+                    F<NumericUpDown>(p, "textBox2").Value = 4;
+                    pages = Preview(p);
+                    Assert.Single(pages);
+                    for (int k = 0; k < 4; k++)
+                    {
+                        float x = k % 2 * W, y = k / 2 * H / 2;
+                        Assert.Equal(0, Count(pages[0], 100, x, y, Corner, c => !Blue(c), W, H / 2));
+                        Assert.True(Count(pages[0], 100, x, y, Band, Ink, W, H / 2) > 40, "no demo text on half card " + k);
+                    }
+                    Assert.Equal(0, Count(pages[0], 100, 0, H, Whole, c => !Paper(c)));
                 });
                 f.Dispose();
             });
