@@ -251,7 +251,7 @@ namespace RalsaLix
 		/// Controls of any other type are skipped without an error. Each branch reads
 		/// control.Parent.Name, so the controls must still be attached to a panel.
 		/// </summary>
-		private void AddCardControls(List<Class2> items, Control.ControlCollection controls)
+		internal void AddCardControls(List<Class2> items, Control.ControlCollection controls)
 		{
 			foreach (Control control in controls)
 			{

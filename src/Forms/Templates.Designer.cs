@@ -267,38 +267,10 @@ namespace RalsaLix.Forms
             {
                 obj.Remove();
                 List<Class2> data = new List<Class2>();
+                // The elements are recorded as MainForm's save code records them.
+                MainForm.mainobj.AddCardControls(data, panel2.Controls);
+                MainForm.mainobj.AddCardControls(data, panel3.Controls);
                 ShapeControl.ShapeControl[] faces = { panel2, panel3 };
-                foreach (ShapeControl.ShapeControl face in faces)
-                {
-                    foreach (Control ctrl in face.Controls)
-                    {
-                        if (ctrl is ShapeControl2.ShapeControl2)
-                        {
-                            ShapeControl2.ShapeControl2 bb = (ShapeControl2.ShapeControl2)ctrl;
-                            data.Add(new Class2(bb.TabIndex, bb.DataSetName2, bb.IndexCount, bb.DrawErase, bb.DrawWidth, bb.EraseWidth, bb.DrawColor, bb.StoreShapes, bb.SetbgTransparent, bb.LockControl, bb.UnLockControl, bb.CardName, bb.ShowGrid, bb.Count, bb.Image, bb.Visible, bb.Name, bb.GernerateLabel, bb.Foreground, bb.BackColors, bb.ValueofEncode, bb.ValueofEncoded, bb.Width2, bb.Height2, bb.Rotate, bb.Aligment, bb.LabelLocation, bb.Encoding, bb.PathImage, bb.DataSetName, bb.Datasource, bb.RotateAngle, bb.Brightness, bb.Contrast, bb.Hue, bb.GrayScale, bb.InvertColor, bb.FlipImageHorizontal, bb.FlipImageVertical, bb.Parent.Name, bb.Text, bb.BackgroundImage, bb.Width, bb.Height, bb.BackgroundImageLayout, bb.Location, bb.Shape, bb.BorderWidth, bb.BorderColor, bb.BackColor, bb.controlName, bb.UseGradient, bb.Fill, bb.FillColor, bb.CenterColor, bb.SurroundColor, bb.BorderStyle, bb.Font, bb.ForeColor));
-                        }
-                        if (ctrl is CustomControls.CustomControl)
-                        {
-                            CustomControls.CustomControl bb = (CustomControls.CustomControl)ctrl;
-                            data.Add(new Class2(bb.TabIndex, bb.IndexCount, bb.TranspancyOpacity, bb.LockControl, bb.UnLockControl, bb.FillStyleName, bb.RotateAngle, bb.SelectImage, bb.PathImage, bb.Style, bb.PenColor, bb.BackColors, bb.Count, bb.SolidColor, bb.Transparent, bb.UseBorder, bb.Parent.Name, bb.controlName, bb.Text, bb.BackgroundImage, bb.Width, bb.Height, bb.BackgroundImageLayout, bb.Location, bb.Shape, bb.BorderWidth, bb.BorderColor, bb.BackColor, bb.UseGradient, bb.Fill, bb.FillColor, bb.CenterColor, bb.SurroundColor, bb.BorderStyle, bb.Font, bb.ForeColor));
-                        }
-                        if (ctrl is OrientedTextLabel)
-                        {
-                            OrientedTextLabel bb = (OrientedTextLabel)ctrl;
-                            data.Add(new Class2(bb.TabIndex, bb.UseOutLineShadow, bb.IndexCount, bb.PenColor, bb.BackcolorStyle, bb.HashStyle, bb.Count, bb.UseOutLine, bb.UseShadow, bb.OutLineSize, bb.OutLineColor, bb.TranspancyOpacity, bb.LockControl, bb.UnLockControl, bb.SolidColor, bb.Transparent, bb.UseBorder, bb.XOffset, bb.YOffset, bb.ShadowColor, bb.BorderWidth, bb.BorderColor, bb.BorderStyles, bb.GradientMode, bb.UseGradient, bb.GradientColorOne, bb.GradientColorTwo, bb.BackColor, bb.Font, bb.Parent.Name, bb.Location, bb.controlName, bb.Text, bb.Width, bb.Height, bb.UseTransparent, bb.RotationAngle, bb.ShapeOrientation, bb.ShapeDirection, bb.ShapeColor, bb.BorderStyle, bb.AutoSize));
-                        }
-                        if (ctrl is LabelTransparent)
-                        {
-                            LabelTransparent bb = (LabelTransparent)ctrl;
-                            data.Add(new Class2(bb.TabIndex, bb.DataSetName2, bb.IndexCount, bb.Wordsrink, bb.Wordwrap, bb.LineAligment, bb.Aligment, bb.TranspancyOpacity, bb.LockControl, bb.UnLockControl, bb.Name, bb.Datasource, bb.DataSetName, bb.SolidColor, bb.Transparent, bb.UseBorder, bb.XOffset, bb.YOffset, bb.ShadowColor, bb.BorderWidth, bb.BorderColor, bb.BorderStyles, bb.GradientMode, bb.UseGradient, bb.GradientColorOne, bb.GradientColorTwo, bb.BackColor, bb.Font, bb.Parent.Name, bb.Location, bb.controlName, bb.Text, bb.Width, bb.Height, bb.UseTransparent, bb.RotationAngle, bb.TextOrientation, bb.TextDirection, bb.ForeColor, bb.BorderStyle, bb.AutoSize));
-                        }
-                        if (ctrl is LineControl)
-                        {
-                            LineControl bb = (LineControl)ctrl;
-                            data.Add(new Class2(bb.TabIndex, bb.IndexCount, bb.TranspancyOpacity, bb.LockControl, bb.UnLockControl, bb.LineWidth, bb.StatrCap, bb.EndCap, bb.LineColor, bb.lineStyle, bb.lineDirection, bb.Parent.Name, bb.controlName, bb.Location, bb.Height, bb.Width));
-                        }
-                    }
-                }
                 // The front record carries the data table and the back record null, as in the save code.
                 foreach (ShapeControl.ShapeControl face in faces)
                 {
