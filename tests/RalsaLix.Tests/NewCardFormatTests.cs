@@ -20,8 +20,6 @@ namespace RalsaLix.Tests
         /// Answers the first visible modal form that match accepts (Ui.Answer would pick the
         /// wizard itself, which is also modal, before a dialog it opens).
         /// </summary>
-        static void AnswerWhere(Func<Form, bool> match, Action<Form> answer, Action body) => Ui.Answer(match, answer, body);
-
         /// <summary>Mono shows a common dialog in a form of its own; this is the dialog behind it.</summary>
         static CommonDialog Owner(Form f)
         {
@@ -37,10 +35,10 @@ namespace RalsaLix.Tests
             typeof(T).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
 
         /// <summary>Chooses path in each file dialog that opens while body runs, as a user types it and clicks Open.</summary>
-        static void PickFile(string path, Action body) => AnswerWhere(f => Owner(f) is FileDialog, f => Ui.ChooseFile(f, path), body);
+        static void PickFile(string path, Action body) => Ui.Answer(f => Owner(f) is FileDialog, f => Ui.ChooseFile(f, path), body);
 
         /// <summary>Chooses colour c in each colour dialog that opens while body runs.</summary>
-        static void PickColor(Color c, Action body) => AnswerWhere(f => Owner(f) is ColorDialog, f =>
+        static void PickColor(Color c, Action body) => Ui.Answer(f => Owner(f) is ColorDialog, f =>
         {
             var d = (ColorDialog)Owner(f);
             d.Color = c;
@@ -101,7 +99,7 @@ namespace RalsaLix.Tests
         /// <summary>File > New, answering No to the save prompt, then the wizard's size and background pages.</summary>
         static void NewCardFromMenu(MainForm f, Action<New_Card_Format> background)
         {
-            AnswerWhere(x => x.GetType().Name == "MessageBoxForm", x => x.DialogResult = DialogResult.No, () =>
+            Ui.Answer(x => x.GetType().Name == "MessageBoxForm", x => x.DialogResult = DialogResult.No, () =>
                 Ui.Answer<New_Card_Format>(w =>
                 {
                     Ui.Click(w, "btnFrontOk_Click");
@@ -170,7 +168,7 @@ namespace RalsaLix.Tests
         /// <summary>Gets the size from the default printer's paper: the printer dialog's OK, then paper in the page setup.</summary>
         static void PaperFromPrinter(New_Card_Format w, string paper, bool landscape) =>
             Ui.Answer<AddPageSetting>(a => Ui.Click(a, "btnOK_Click"), () =>
-                AnswerWhere(x => Owner(x) is PageSetupDialog, x =>
+                Ui.Answer(x => Owner(x) is PageSetupDialog, x =>
                 {
                     var d = (PageSetupDialog)Owner(x);
                     F<ComboBox>(d, "combobox_size").SelectedItem = paper;
@@ -226,7 +224,7 @@ namespace RalsaLix.Tests
                     Ui.Click(w, "btnOk_Click");
                     F<CheckBox>(w, "chkExcel").Checked = true;
                     Ui.Answer<ListSelectionFromExcel>(l => Ui.Click(l, "btnOK_Click"), () =>
-                        AnswerWhere(x => x.GetType().Name == "MessageBoxForm", x => x.Close(), () => PickFile(book, () => Ui.Click(w, "btnBrowseExcel_Click"))));
+                        Ui.Answer(x => x.GetType().Name == "MessageBoxForm", x => x.Close(), () => PickFile(book, () => Ui.Click(w, "btnBrowseExcel_Click"))));
                     F<ComboBox>(w, "cmbNameE").SelectedIndex = 1;                     // column 1
                     F<ComboBox>(w, "cmbPhoneE").SelectedIndex = 3;                    // column 3
                     preview = F<TextBox>(w, "txtname");
@@ -317,7 +315,7 @@ namespace RalsaLix.Tests
                     Ui.Click(w, "btnFrontOk_Click");
                     F<ComboBox>(w, "comboBox1").SelectedIndex = 2;                    // Custom
                     NumericUpDown width = F<NumericUpDown>(w, "numericUpDown1"), height = F<NumericUpDown>(w, "numericUpDown2");
-                    AnswerWhere(x => x.GetType().Name == "MessageBoxForm", x => { messages++; x.Close(); }, () =>
+                    Ui.Answer(x => x.GetType().Name == "MessageBoxForm", x => { messages++; x.Close(); }, () =>
                         PaperFromPrinter(w, "A2", false));                            // 420 x 594 mm: refused
                     paperWidth = width.Value;
                     paperHeight = height.Value;

@@ -90,7 +90,7 @@ namespace RalsaLix.Tests
         /// Mono lists a file dialog's folder on a worker thread that posts to the dialog: answering
         /// before it ends kills the run.
         /// </summary>
-        static bool Listing(Form f)
+        public static bool Listing(Form f)
         {
             var vfs = Owner(f) == null ? null : typeof(FileDialog).GetField("vfs", Any).GetValue(Owner(f));
             return vfs != null && vfs.GetType().GetField("worker", Any).GetValue(vfs) is Thread t && t.IsAlive;

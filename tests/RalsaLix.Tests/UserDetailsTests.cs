@@ -34,8 +34,6 @@ namespace RalsaLix.Tests
             if (error != null) throw new Exception(error.Message, error);
         }
 
-        static bool Busy(object vfs) => vfs.GetType().GetField("worker", Any).GetValue(vfs) is System.Threading.Thread t && t.IsAlive;
-
         /// <summary>
         /// While body runs, answers the dialogs a user meets: a file dialog gets <paramref name="file"/> and Open,
         /// a colour dialog gets <paramref name="color"/> and OK, the sheet selection gets OK, and a message box is
@@ -53,7 +51,7 @@ namespace RalsaLix.Tests
                 object owner = f?.GetType().GetField("owner", Any)?.GetValue(f);
                 if (f == null || !(owner is CommonDialog || f is ListSelectionFromExcel || f.GetType().Name == "MessageBoxForm")) return;
                 // Mono lists the folder on a worker thread that posts to the dialog: closing it before then kills the run.
-                if (owner is FileDialog && Busy(typeof(FileDialog).GetField("vfs", Any).GetValue(owner))) return;
+                if (Ui.Listing(f)) return;
                 timer.Stop();
                 try
                 {
