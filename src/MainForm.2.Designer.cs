@@ -111,8 +111,6 @@ namespace RalsaLix
 				{
 					if (SelectedControl != null)
 					{
-						contextMenuStrip1.Visible = true;
-						contextMenuStrip1.Show();
 						Background_menustrip.Visible = false;
 						showToolStripMenuItem.Visible = false;
 						exportToolStripMenuItem.Visible = false;
@@ -133,8 +131,6 @@ namespace RalsaLix
 					}
 					if (SelectedControl == null)
 					{
-						contextMenuStrip1.Show();
-						contextMenuStrip1.Visible = true;
 						Delete_menustrip.Visible = false;
 						Cut_menustrip.Visible = false;
 						bringToFrontToolStripMenuItem.Visible = false;
@@ -158,8 +154,6 @@ namespace RalsaLix
 				{
 					if (SelectedControl != null)
 					{
-						contextMenuStrip1.Visible = true;
-						contextMenuStrip1.Show();
 						Background_menustrip.Visible = false;
 						showToolStripMenuItem.Visible = false;
 						exportToolStripMenuItem.Visible = false;
@@ -180,8 +174,6 @@ namespace RalsaLix
 					}
 					if (SelectedControl == null)
 					{
-						contextMenuStrip1.Show();
-						contextMenuStrip1.Visible = true;
 						Delete_menustrip.Visible = false;
 						Cut_menustrip.Visible = false;
 						bringToFrontToolStripMenuItem.Visible = false;

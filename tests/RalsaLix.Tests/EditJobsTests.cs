@@ -144,6 +144,34 @@ namespace RalsaLix.Tests
         }
 
         [Fact]
+        public void ContextMenuOpensWithTheItemsOfAnElementOrOfTheEmptyCard()
+        {
+            Ui.Run(() =>
+            {
+                var f = Ui.NewCard();
+                var menu = Ui.Field<ContextMenuStrip>(f, "contextMenuStrip1");
+                ToolStripItem Item(string name) => Ui.Field<ToolStripItem>(f, name);
+                Ui.Click(f, "tsmiText1_Click");
+                var text = Newest<LabelTransparent>(f.panel2);
+                Press(text);
+                menu.Show(f.panel2, new Point(5, 5));
+                Assert.True(menu.Visible);
+                Assert.True(Item("Cut_menustrip").Visible);
+                Assert.False(Item("Background_menustrip").Visible);
+                Item("Cut_menustrip").PerformClick();
+                Assert.True(text.IsDisposed);
+
+                menu.Show(f.panel2, new Point(5, 5));
+                Assert.True(Item("Background_menustrip").Visible);
+                Assert.False(Item("Cut_menustrip").Visible);
+                Item("Paste_menustrip").PerformClick();
+                Assert.Single(f.panel2.Controls.OfType<LabelTransparent>());
+                menu.Close();
+                f.Dispose();
+            });
+        }
+
+        [Fact]
         public void LockRefusesAlignDeleteAndCutUntilUnlocked()
         {
             Ui.Run(() =>
