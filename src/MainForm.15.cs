@@ -146,7 +146,8 @@ namespace RalsaLix
         }
 
         /// <summary>
-        /// Writes a PDF with a page for each visible face, drawn as it is shown.
+        /// Writes a PDF of both faces, front then back, each page the card's own size: drawn from
+        /// the 100 % copies that ResizePanel makes, whatever face and zoom are on screen.
         /// </summary>
         private void exportToPdfToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -156,21 +157,19 @@ namespace RalsaLix
                 dialog.Filter = "PDF (*.pdf)|*.pdf";
                 if ((panel2.Visible || panel3.Visible) && dialog.ShowDialog() == DialogResult.OK)
                 {
+                    ResizePanel();
                     PdfSharp.Pdf.PdfDocument document = new PdfSharp.Pdf.PdfDocument();
-                    foreach (ShapeControl.ShapeControl face in new[] { panel2, panel3 })
+                    foreach (ShapeControl.ShapeControl face in new[] { resizePanel2, resizePanel3 })
                     {
-                        if (face.Visible)
+                        PdfSharp.Pdf.PdfPage page = document.AddPage();
+                        page.Width = PdfSharp.Drawing.XUnit.FromPoint(face.Width * 0.75);
+                        page.Height = PdfSharp.Drawing.XUnit.FromPoint(face.Height * 0.75);
+                        using (System.Drawing.Bitmap bitmap = RalsaLix.Forms.Export_Image.Render(face))
+                        using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
+                        using (PdfSharp.Drawing.XGraphics graphics = PdfSharp.Drawing.XGraphics.FromPdfPage(page))
                         {
-                            PdfSharp.Pdf.PdfPage page = document.AddPage();
-                            page.Width = PdfSharp.Drawing.XUnit.FromPoint(face.Width * 0.75);
-                            page.Height = PdfSharp.Drawing.XUnit.FromPoint(face.Height * 0.75);
-                            using (System.Drawing.Bitmap bitmap = RalsaLix.Forms.Export_Image.Render(face))
-                            using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
-                            using (PdfSharp.Drawing.XGraphics graphics = PdfSharp.Drawing.XGraphics.FromPdfPage(page))
-                            {
-                                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
-                                graphics.DrawImage(PdfSharp.Drawing.XImage.FromStream(stream), 0, 0, page.Width.Point, page.Height.Point);
-                            }
+                            bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                            graphics.DrawImage(PdfSharp.Drawing.XImage.FromStream(stream), 0, 0, page.Width.Point, page.Height.Point);
                         }
                     }
                     document.Save(dialog.FileName);

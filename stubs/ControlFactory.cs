@@ -11,13 +11,14 @@ namespace CtrlCloneTst
 	{
 		private static Control clipboard;
 
-		/// <summary>A new control of the same type with the public settable properties of ctrl; events are not copied.</summary>
+		/// <summary>A new control of the same type with the public settable properties of ctrl; events are not copied, nor
+		/// where it sits (Parent, Site) or whether its parent happens to be shown (Visible).</summary>
 		public static Control CloneCtrl(Control ctrl)
 		{
 			Control copy = (Control)System.Activator.CreateInstance(ctrl.GetType());
 			foreach (PropertyInfo p in ctrl.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
 			{
-				if (!p.CanRead || p.GetSetMethod() == null || p.GetIndexParameters().Length > 0 || p.Name == "Parent" || p.Name == "Site" || p.Name == "WindowTarget")
+				if (!p.CanRead || p.GetSetMethod() == null || p.GetIndexParameters().Length > 0 || p.Name == "Parent" || p.Name == "Site" || p.Name == "Visible" || p.Name == "WindowTarget")
 					continue;
 				try { p.SetValue(copy, p.GetValue(ctrl, null), null); }
 				catch { }

@@ -48,19 +48,24 @@ namespace RalsaLix.Tests
         }
 
         [Fact]
-        public void ExportToPdfWritesAPageOfTheFaceShown()
+        public void ExportToPdfWritesBothFacesAtTheCardsOwnSizeWhateverTheZoom()
         {
             Ui.Run(() =>
             {
                 string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".pdf");
                 var form = Ui.NewCard();
+                var card = form.panel2.Size;
                 Ui.Click(form, "btnBack_Click");
+                form.comboBox1.SelectedIndex = 1; // 200 %
                 Ui.FileDialog(path, () => Ui.Click(form, "exportToPdfToolStripMenuItem_Click"));
                 var pdf = PdfSharp.Pdf.IO.PdfReader.Open(path, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import);
-                Assert.Equal(1, pdf.PageCount);
-                Assert.Equal(form.panel3.Width * 0.75, pdf.Pages[0].Width.Point, 1);
-                Assert.Equal(form.panel3.Height * 0.75, pdf.Pages[0].Height.Point, 1);
-                Assert.Single(pdf.Pages[0].Resources.Elements.GetDictionary("/XObject").Elements);
+                Assert.Equal(2, pdf.PageCount);
+                foreach (var page in pdf.Pages)
+                {
+                    Assert.Equal(card.Width * 0.75, page.Width.Point, 1);
+                    Assert.Equal(card.Height * 0.75, page.Height.Point, 1);
+                    Assert.Single(page.Resources.Elements.GetDictionary("/XObject").Elements);
+                }
                 form.Dispose();
                 File.Delete(path);
             });

@@ -256,7 +256,7 @@ namespace RalsaLix.Tests
         }
 
         [Fact]
-        public void ExportWritesTheFrontFaceAsAnImageFile()
+        public void ExportWritesTheFrontFaceAsAnImageFileWhileTheBackIsShown()
         {
             OnCard(f =>
             {
@@ -264,6 +264,7 @@ namespace RalsaLix.Tests
                 var shape = Newest<CustomControl>(f);
                 shape.SolidColor = true;
                 shape.FillColor = Color.Blue;
+                Ui.Click(f, "btnBack_Click");
                 var path = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid() + ".bmp");
                 Ui.Answer<Export_Image>(d =>
                 {
