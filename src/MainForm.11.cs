@@ -1098,6 +1098,11 @@ namespace RalsaLix
                         pic.BorderWidth = 0;
                         pic.BackgroundImage = imgFromLibrary2;
                         pic.PathImage = pathofimage;
+                        // A drawing from the pad is a signature element, which the program knows by its Name.
+                        if (pathofimage == "Default")
+                        {
+                            pic.Name = "sign";
+                        }
                         // The same bitmap is stored as both BackgroundImage and Image. Stretch
                         // layout makes it fill the control at whatever size the zoom gave.
                         pic.Image = imgFromLibrary2;
@@ -1181,6 +1186,10 @@ namespace RalsaLix
                         pic.BackgroundImage = imgFromLibrary2;
                         pic.Image = imgFromLibrary2;
                         pic.PathImage = pathofimage;
+                        if (pathofimage == "Default")
+                        {
+                            pic.Name = "sign";
+                        }
                         pic.BackgroundImageLayout = ImageLayout.Stretch;
                         pic.BackColor = Color.Transparent;
                         pic.Cursor = Cursors.SizeAll;

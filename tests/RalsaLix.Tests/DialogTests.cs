@@ -132,15 +132,20 @@ namespace RalsaLix.Tests
         }
 
         [Fact]
-        public void PictureToolPlacesTheDrawnSignatureAndPictureDialogAdjustsIt()
+        public void PictureToolPlacesABrowsedPictureThatThePictureDialogAdjusts()
         {
             OnCard(f =>
             {
-                var picture = InsertPicture(f);
-                Assert.Equal("Default", picture.PathImage);
-                var image = (Bitmap)picture.Image;
-                Assert.Equal(0, image.GetPixel(5, 5).A);
-                Assert.Equal(Color.Black.ToArgb(), image.GetPixel(35, 20).ToArgb());
+                string png = Path.Combine(Path.GetTempPath(), "picture-" + Guid.NewGuid() + ".png");
+                using (var b = new Bitmap(40, 30)) b.Save(png);
+                Ui.Answer<SignatureBrowse>(d =>
+                {
+                    Ui.FileDialog(png, () => Ui.Click(d, "buttonBrowse_Click"));
+                    Ui.Click(d, "buttonOK_Click");
+                }, () => Ui.Click(f, "tsmiPicture1_Click"));
+                var picture = Newest<ShapeControl2.ShapeControl2>(f);
+                Assert.Equal(png, picture.PathImage);
+                var image = picture.Image;
                 Select(f, picture);
                 Ui.Answer<Image_Properties>(d =>
                 {
@@ -151,20 +156,24 @@ namespace RalsaLix.Tests
                 Assert.True(picture.GrayScale);
                 Assert.Equal(20, picture.Brightness);
                 Assert.Same(image, picture.Image);
+                File.Delete(png);
             });
         }
 
         [Fact]
-        public void SignatureDialogDrawsOnTheSignatureOfACard()
+        public void PictureToolMakesTheDrawnSignatureASignatureThatItsDialogRedraws()
         {
             OnCard(f =>
             {
                 var sign = InsertPicture(f);
-                sign.Name = "sign"; // as a card file stores a signature
-                sign.DrawErase = 1;
+                Assert.Equal("Default", sign.PathImage);
+                var drawn = (Bitmap)sign.Image;
+                Assert.Equal(0, drawn.GetPixel(5, 5).A);
+                Assert.Equal(Color.Black.ToArgb(), drawn.GetPixel(35, 20).ToArgb());
                 Select(f, sign);
-                Ui.Answer<Signature_Properties>(d =>
+                Ui.Answer<Form>(d =>
                 {
+                    Assert.IsType<Signature_Properties>(d);
                     Set<Button>(d, "buttonDrawColor", b => b.BackColor = Color.Blue);
                     Ui.Click(d, "buttonClear_Click");
                     Stroke(d);

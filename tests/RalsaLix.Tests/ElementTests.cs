@@ -204,6 +204,7 @@ namespace RalsaLix.Tests
                     Assert.NotNull(p.Image);
                     Assert.Equal(pic.Image.Size, p.Image.Size);
                     Assert.Equal("Default", p.PathImage);
+                    Assert.Equal("sign", p.Name);
                     Assert.Equal(10, p.Brightness);
                     Assert.True(p.GrayScale);
                     Assert.Equal(90, p.RotateAngle);
