@@ -666,14 +666,14 @@ namespace RalsaLix.Forms
                     usedWidth += ((int)cellWidth) + columnGap;
                     columns++;
                 }
-                int usedHeight = ((int)(cellHeight * sides)) + rowGap;
+                int usedHeight = ((int)(cellHeight * sides)) + System.Convert.ToInt32((int)this.numericCellMargin.Value * 3.779527559) + rowGap;
                 for (int row = 0; row < 0x19; row++)
                 {
                     if (usedHeight + (cellHeight * sides) + System.Convert.ToInt32((int)this.numericCellMargin.Value * 3.779527559) >= paperHeightPx - (marginBottom + marginTop))
                     {
                         break;
                     }
-                    usedHeight += ((int)cellHeight * sides) + rowGap;
+                    usedHeight += ((int)cellHeight * sides) + System.Convert.ToInt32((int)this.numericCellMargin.Value * 3.779527559) + rowGap;
                     rows++;
                 }
             }

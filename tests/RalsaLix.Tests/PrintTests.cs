@@ -187,6 +187,11 @@ namespace RalsaLix.Tests
                     AssertSheets(Preview(p), 100, 12);
                     // Printing after a preview goes to the printer, not to the preview again.
                     AssertSheets(Printed(p), 50, 12);
+                    // Both faces with a 50 mm gap stack each back under its front (one card across A4):
+                    // every row counted, two card heights and the gap, fits down the sheet.
+                    F<CheckBox>(p, "checkBackSide").Checked = true;
+                    F<NumericUpDown>(p, "numericCellMargin").Value = 50;
+                    Assert.InRange((int)F<NumericUpDown>(p, "numericMaximumCell").Value, 1, (int)(297 / 25.4f / (2 * H + 50 / 25.4f)));
                 });
                 f.Dispose();
             });
