@@ -68,14 +68,15 @@ namespace RalsaLix.Tests
                 Assert.Equal(20F, shape.RotateAngle);
                 Assert.Equal(3, shape.BorderWidth);
 
+                // A browsed picture: a drawing on the pad is a signature, whose pane only points to its dialog.
+                string png = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pane-" + System.Guid.NewGuid() + ".png");
+                using (var b = new Bitmap(40, 30)) b.Save(png);
                 Ui.Answer<SignatureBrowse>(d =>
                 {
-                    var pad = Ui.Field<Panel>(d, "panelPad");
-                    Ui.Call(d, "panelPad_MouseDown", pad, new MouseEventArgs(MouseButtons.Left, 1, 10, 20, 0));
-                    Ui.Call(d, "panelPad_MouseMove", pad, new MouseEventArgs(MouseButtons.Left, 0, 60, 20, 0));
-                    Ui.Call(d, "panelPad_MouseUp", pad, new MouseEventArgs(MouseButtons.Left, 0, 60, 20, 0));
+                    Ui.FileDialog(png, () => Ui.Click(d, "buttonBrowse_Click"));
                     Ui.Click(d, "buttonOK_Click");
                 }, () => Ui.Click(f, "tsmiPicture1_Click"));
+                System.IO.File.Delete(png);
                 var picture = Newest<Picture>(f.panel2);
                 Press(picture);
                 Assert.True(Pane<Control>(f, "tabControlPictureBox").Visible);
