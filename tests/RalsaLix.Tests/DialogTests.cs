@@ -136,13 +136,7 @@ namespace RalsaLix.Tests
         {
             OnCard(f =>
             {
-                string png = Path.Combine(Path.GetTempPath(), "picture-" + Guid.NewGuid() + ".png");
-                using (var b = new Bitmap(40, 30)) b.Save(png);
-                Ui.Answer<SignatureBrowse>(d =>
-                {
-                    Ui.FileDialog(png, () => Ui.Click(d, "buttonBrowse_Click"));
-                    Ui.Click(d, "buttonOK_Click");
-                }, () => Ui.Click(f, "tsmiPicture1_Click"));
+                string png = Ui.InsertBrowsedPicture(f);
                 var picture = Newest<ShapeControl2.ShapeControl2>(f);
                 Assert.Equal(png, picture.PathImage);
                 var image = picture.Image;

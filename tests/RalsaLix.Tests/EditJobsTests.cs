@@ -69,14 +69,7 @@ namespace RalsaLix.Tests
                 Assert.Equal(3, shape.BorderWidth);
 
                 // A browsed picture: a drawing on the pad is a signature, whose pane only points to its dialog.
-                string png = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "pane-" + System.Guid.NewGuid() + ".png");
-                using (var b = new Bitmap(40, 30)) b.Save(png);
-                Ui.Answer<SignatureBrowse>(d =>
-                {
-                    Ui.FileDialog(png, () => Ui.Click(d, "buttonBrowse_Click"));
-                    Ui.Click(d, "buttonOK_Click");
-                }, () => Ui.Click(f, "tsmiPicture1_Click"));
-                System.IO.File.Delete(png);
+                System.IO.File.Delete(Ui.InsertBrowsedPicture(f));
                 var picture = Newest<Picture>(f.panel2);
                 Press(picture);
                 Assert.True(Pane<Control>(f, "tabControlPictureBox").Visible);

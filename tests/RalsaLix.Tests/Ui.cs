@@ -152,5 +152,21 @@ namespace RalsaLix.Tests
         }
 
         public static void Click(object o, string handler) => Call(o, handler, o, EventArgs.Empty);
+
+        /// <summary>
+        /// Places a new 40 x 30 picture file from the temp folder through the picture tool's Browse
+        /// (a picture, not a drawn signature); returns the file's path for the caller to delete.
+        /// </summary>
+        public static string InsertBrowsedPicture(MainForm f)
+        {
+            string png = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "picture-" + Guid.NewGuid() + ".png");
+            using (var b = new System.Drawing.Bitmap(40, 30)) b.Save(png);
+            Answer<RalsaLix.Forms.SignatureBrowse>(d =>
+            {
+                FileDialog(png, () => Click(d, "buttonBrowse_Click"));
+                Click(d, "buttonOK_Click");
+            }, () => Click(f, "tsmiPicture1_Click"));
+            return png;
+        }
     }
 }
