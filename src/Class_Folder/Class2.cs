@@ -266,7 +266,7 @@ namespace RalsaLix.Class_Folder
             this.Style = Style;
             this.SelectImage = SelectImage;
             this.PenColor = PenColor;
-            this.BackColors = backcolors;
+            this.BackcolorStyle = BackStyleColor;
             this.FillCount = FillCount;
             this.SelectColor = SelectColor;
             this.PathImage = PathImage;
