@@ -192,9 +192,9 @@ public class Line_Control_Properties : System.Windows.Forms.Form
 			lineControl1.StatrCap = _startcap;
 			lineControl1.EndCap = _endcap;
 			lineControl1.lineDirection = _linedirection;
-			// numericUpDown1 accepts only 1–15. A width outside that range throws here, the empty
-			// catch takes it, and every step below is skipped.
-			numericUpDown1.Value = (decimal)_linewidth;
+			// numericUpDown1 accepts 1–50, the range of the line pane, so a width outside it is
+			// brought to the nearest end of it.
+			numericUpDown1.Value = Math.Min(Math.Max((decimal)_linewidth, numericUpDown1.Minimum), numericUpDown1.Maximum);
 			textBox1.BackColor = _linecolor;
 			// The SelectedIndex values must match the order of the Items lists in
 			// InitializeComponent. Caps that have no list entry (AnchorMask, Flat, NoAnchor)
@@ -331,7 +331,7 @@ public class Line_Control_Properties : System.Windows.Forms.Form
 			lineControl1.TranspancyOpacity = tranparacyOpacity;
 			// numericTranspancy uses the NumericUpDown default range of 0–100, the same scale the
 			// paint handler divides by 100.
-			numericTranspancy.Value = tranparacyOpacity;
+			numericTranspancy.Value = Math.Min(Math.Max(tranparacyOpacity, numericTranspancy.Minimum), numericTranspancy.Maximum);
 			// Centres the preview inside groupBox1. With the designer sizes this gives (470 - 215)
 			// / 2 = 127 left and (151 - 97) / 2 = 27 top.
 			lineControl1.Left = (groupBox1.Width - lineControl1.Width) / 2;
@@ -1013,7 +1013,7 @@ public class Line_Control_Properties : System.Windows.Forms.Form
 		this.comboBoxLineStyle.TabIndex = 8;
 		this.comboBoxLineStyle.SelectedIndexChanged += new System.EventHandler(comboBoxLineStyle_SelectedIndexChanged);
 		this.numericUpDown1.Location = new System.Drawing.Point(370, 141);
-		this.numericUpDown1.Maximum = new decimal(new int[4] { 15, 0, 0, 0 });
+		this.numericUpDown1.Maximum = new decimal(new int[4] { 50, 0, 0, 0 });
 		this.numericUpDown1.Minimum = new decimal(new int[4] { 1, 0, 0, 0 });
 		this.numericUpDown1.Name = "numericUpDown1";
 		this.numericUpDown1.Size = new System.Drawing.Size(121, 20);
