@@ -185,8 +185,10 @@ namespace RalsaLix.Forms
 					{
 						try
 						{
-							this.imgfromExcel = System.Drawing.Image.FromFile(this.txtImage.Text);
-							this.imgfromExcel = new System.Drawing.Bitmap(this.imgfromExcel, new System.Drawing.Size(Math.Min(this.imgfromExcel.Width, 500), Math.Min(this.imgfromExcel.Height, 500)));
+							using (System.Drawing.Image original = System.Drawing.Image.FromFile(this.txtImage.Text))
+							{
+								this.imgfromExcel = new System.Drawing.Bitmap(original, new System.Drawing.Size(Math.Min(original.Width, 500), Math.Min(original.Height, 500)));
+							}
 							if (this.cmbImage.SelectedIndex == 1)
 							{
 								this.pictureBoxF.Image = this.imgfromExcel;
