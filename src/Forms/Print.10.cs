@@ -445,8 +445,9 @@ namespace RalsaLix.Forms
                     return;
                 }
             }
-            catch
+            catch (System.Exception exception)
             {
+                System.Windows.Forms.MessageBox.Show(exception.Message.ToString(), "Message", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             }
         }
 
