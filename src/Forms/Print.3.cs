@@ -164,29 +164,27 @@ namespace RalsaLix.Forms
                         //center
                         if (panel2.BackgroundImageLayout == ImageLayout.Center)
                         {
-                            // The layouts other than Stretch and Tile each fill the panel with a
-                            // tiled texture using a different mirroring mode, so none of them
-                            // draws a single centred or zoomed image.
-                            TextureBrush centerBrush = new TextureBrush(myBitmap, WrapMode.TileFlipX);
-                            g.FillRectangle(centerBrush, x, y, panel2.Width, panel2.Height);
-                            centerBrush.Dispose();
+                            // The layouts other than Stretch and Tile each draw a single copy of
+                            // the image: Center in the middle of the panel, None at its top-left
+                            // corner, and Zoom scaled to fit with its aspect ratio kept.
+                            g.DrawImage(myBitmap, x + (panel2.Width - myBitmap.Width) / 2f, y + (panel2.Height - myBitmap.Height) / 2f, myBitmap.Width, myBitmap.Height);
                             panel2.BackgroundImage = null;
                         }
 
                         //None
                         if (panel2.BackgroundImageLayout == ImageLayout.None)
                         {
-                            TextureBrush noneBrush = new TextureBrush(myBitmap, WrapMode.TileFlipXY);
-                            g.FillRectangle(noneBrush, x, y, panel2.Width, panel2.Height);
+                            g.DrawImage(myBitmap, x, y, myBitmap.Width, myBitmap.Height);
                             panel2.BackgroundImage = null;
                         }
 
                         //Zoom
                         if (panel2.BackgroundImageLayout == ImageLayout.Zoom)
                         {
-                            TextureBrush zoomBrush = new TextureBrush(myBitmap, WrapMode.TileFlipY);
-                            g.FillRectangle(zoomBrush, x, y, panel2.Width, panel2.Height);
-                            zoomBrush.Dispose();
+                            float zoomScale = Math.Min((float)panel2.Width / myBitmap.Width, (float)panel2.Height / myBitmap.Height);
+                            float zoomW = myBitmap.Width * zoomScale;
+                            float zoomH = myBitmap.Height * zoomScale;
+                            g.DrawImage(myBitmap, x + (panel2.Width - zoomW) / 2, y + (panel2.Height - zoomH) / 2, zoomW, zoomH);
                             panel2.BackgroundImage = null;
                         }
                     }
