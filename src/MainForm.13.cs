@@ -1379,7 +1379,9 @@ namespace RalsaLix
                 }
             }
             catch
-            { }
+            {
+                MessageBox.Show("Image file is not valid.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
             try
             {
                 panel2.UseWatermark = false;
