@@ -24,8 +24,8 @@ namespace RalsaLix
         /// template is opened, and writes them if the user agrees. The result goes into
         /// dialogResult2 and is also returned. intSave selects the target file: 0 means the user
         /// picks a new file, 1 means the stored pathSave is reused, and any other value skips the
-        /// prompt and returns No. Any exception during the save also returns No, so the caller
-        /// carries on as if the user had declined.
+        /// prompt and returns No. Any exception during the save is shown and returns Cancel, so the
+        /// caller does not discard the unsaved design.
         /// </summary>
         public DialogResult SaveOnOpenTemplate()
         {
@@ -33,6 +33,7 @@ namespace RalsaLix
             // SaveFileDialog.
             if (intSave == 0)
             {
+                int zoomOnEntry = comboBox1.SelectedIndex;
                 try
                 {
                     #region __(1)__
@@ -51,9 +52,9 @@ namespace RalsaLix
 
                             SaveFileDialog saveFileDialog = new SaveFileDialog();
                             saveFileDialog.Filter = "ELTETIX Business Card Maker (Demo)|*.bzm";
-                            // If the file dialog is dismissed, nothing is written and
-                            // dialogResult2 is not set here. The method then returns the value it
-                            // had before this call, not Yes.
+                            // If the file dialog is dismissed, nothing is written and the
+                            // method returns Cancel, not Yes.
+                            dialogResult2 = DialogResult.Cancel;
                             if (saveFileDialog.ShowDialog() == DialogResult.OK)
                             {
                                 string path = saveFileDialog.FileName;
@@ -70,7 +71,7 @@ namespace RalsaLix
                                 {
                                     // BinaryFormatter writes the whole list as one object graph.
                                     // Class2 and every value passed into it must therefore be
-                                    // serializable, or Serialize throws and the catch reports No.
+                                    // serializable, or Serialize throws and the catch reports Cancel.
                                     BinaryFormatter serializer = new BinaryFormatter();
                                     // The list order is fixed: front panel entry, back panel
                                     // entry, then the front panel's elements, then the back
@@ -399,8 +400,7 @@ namespace RalsaLix
                                     // entry above.
                                     disposeDataset();
                                     // This restores the zoom selection saved at the start. If an
-                                    // exception is thrown earlier, this line is skipped and the
-                                    // selection stays at index 3.
+                                    // exception is thrown earlier, the catch restores it instead.
                                     comboBox1.SelectedIndex = indexCount;
                                 }
                                 // Yes is reported only after the file dialog was confirmed and the
@@ -423,15 +423,18 @@ namespace RalsaLix
                     }
                     #endregion
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // Any failure while prompting or saving is reported as No, so the caller does
-                    // not stop the new template from opening.
-                    dialogResult2 = DialogResult.No;
+                    // Any failure while prompting or saving is shown and reported as Cancel, so
+                    // the caller does not discard the unsaved design.
+                    comboBox1.SelectedIndex = zoomOnEntry;
+                    MessageBox.Show(ex.Message, "New Document", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    dialogResult2 = DialogResult.Cancel;
                 }
             }
             else if (intSave == 1)
             {
+                int zoomOnEntry = comboBox1.SelectedIndex;
                 // This branch reuses the path of the current project file and does not show a file
                 // dialog.
                 try
@@ -759,10 +762,12 @@ namespace RalsaLix
                     }
                     #endregion
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // As above, any exception in this branch is reported as No.
-                    dialogResult2 = DialogResult.No;
+                    // As above, any exception in this branch is shown and reported as Cancel.
+                    comboBox1.SelectedIndex = zoomOnEntry;
+                    MessageBox.Show(ex.Message, "New Document", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    dialogResult2 = DialogResult.Cancel;
                 }
             }
             else
