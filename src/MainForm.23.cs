@@ -31,9 +31,8 @@ namespace RalsaLix
         /// </summary>
         private void mainClose(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            // The outer catch has an empty body, so any exception raised while saving or cleaning
-            // up is dropped without a message. The window then goes on closing, and a project file
-            // that was only partly written stays on disk.
+            // The outer catch shows any exception raised while saving or cleaning up and cancels
+            // the close, so the window stays open and the user can try saving again.
             try
             {
 
@@ -332,8 +331,7 @@ namespace RalsaLix
                                     }
                                     // Serialize writes the whole list in one call. If a value in
                                     // any record cannot be serialized, it throws and the outer
-                                    // empty catch drops the error, which leaves a partly written
-                                    // file.
+                                    // catch reports the error and keeps the window open.
                                     formatter1.Serialize(stream, gb);
                                     stream.Close();
                                     stream.Dispose();
@@ -460,7 +458,7 @@ namespace RalsaLix
                         // opened from, without a dialog.
                         string pathsave1 = pathSave;
                         // The stream is opened before the try, so an exception in this constructor
-                        // skips the finally and goes straight to the outer empty catch.
+                        // skips the finally and goes straight to the outer catch.
                         // OpenOrCreate does not truncate, so a shorter save leaves the old
                         // trailing bytes at the end of the file.
                         FileStream stream = new FileStream(pathsave1, FileMode.OpenOrCreate, FileAccess.Write);
@@ -846,9 +844,10 @@ namespace RalsaLix
                 }
             }
             }
-            catch
+            catch (Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show(ex.Message, "ELTETIX Business Card Maker (Demo)", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                e.Cancel = true;
             }
         }
         #endregion
