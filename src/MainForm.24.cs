@@ -19,6 +19,7 @@ namespace RalsaLix
     {
         private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            int previousIndex = comboBox1.SelectedIndex;
             try
             {
                 disposeDataset();
@@ -34,7 +35,7 @@ namespace RalsaLix
                         fileName = fileName + ".bzm";
                     }
                     pathSave = fileName;
-                    using (FileStream fileStream = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write))
+                    using (FileStream fileStream = new FileStream(fileName, FileMode.Create, FileAccess.Write))
                     {
                         BinaryFormatter binaryFormatter = new BinaryFormatter();
                         List<Class2> list = new List<Class2>();
@@ -145,8 +146,10 @@ namespace RalsaLix
                 }
                 saveFileDialog.Dispose();
             }
-            catch
+            catch (Exception ex)
             {
+                comboBox1.SelectedIndex = previousIndex;
+                MessageBox.Show("Design Log could not be saved.\n" + ex.Message, "ELTETIX Business Card Maker (Demo)", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
