@@ -23,6 +23,10 @@ namespace RalsaLix
                 // applied. The scaling step at the end uses them to return both panels to that
                 // size.
                 int temp = 0, temp1 = 0;
+                Control[] before2 = new Control[panel2.Controls.Count];
+                panel2.Controls.CopyTo(before2, 0);
+                Control[] before3 = new Control[panel3.Controls.Count];
+                panel3.Controls.CopyTo(before3, 0);
                 // If neither side is visible, or the entry chosen is not index 0, nothing is
                 // added, resized or scaled.
                 if (panel2.Visible == true || panel3.Visible == true)
@@ -1798,9 +1802,9 @@ namespace RalsaLix
                     panel3.Height = Convert.ToInt32(Height1d);
                     panel3.Width = Convert.ToInt32(Width1id);
 
-                    // Every child on the panel is moved, including elements that were already
-                    // there before this call, not only the ones just added. Each offset is
-                    // truncated to an int, so small positions can lose a pixel per call.
+                    // Only the children added in this call are moved. Elements that were already
+                    // there before this call are at saved-size positions and stay in place. Each
+                    // offset is truncated to an int, so small positions can lose a pixel.
                     foreach (Control c in panel2.Controls)
                     {
                         try
@@ -1808,7 +1812,7 @@ namespace RalsaLix
                             // This is an exact runtime-type comparison. Only controls whose type
                             // is exactly Label are left in place, and subclasses of Label are
                             // moved.
-                            if (c.GetType() != typeof(Label))
+                            if (c.GetType() != typeof(Label) && Array.IndexOf(before2, c) < 0)
                                 c.Location = new Point(c.Location.X + (int)(c.Location.X * widthincreasePcst / 100),
                                     c.Location.Y + (int)(c.Location.Y * heightincreasePcst / 100));
                         }
@@ -1821,7 +1825,7 @@ namespace RalsaLix
                     {
                         try
                         {
-                            if (c.GetType() != typeof(Label))
+                            if (c.GetType() != typeof(Label) && Array.IndexOf(before3, c) < 0)
                                 c.Location = new Point(c.Location.X + (int)(c.Location.X * widthincreasePcst / 100),
                                     c.Location.Y + (int)(c.Location.Y * heightincreasePcst / 100));
                         }
