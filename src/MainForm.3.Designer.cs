@@ -29,6 +29,7 @@ namespace RalsaLix
                     {
 
 
+                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 65; i < 86; i++)
@@ -58,6 +59,7 @@ namespace RalsaLix
                     {
 
 
+                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 33; i < 241; i++)
@@ -90,6 +92,7 @@ namespace RalsaLix
                     {
 
 
+                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 98; i < 121; i++)
@@ -118,6 +121,7 @@ namespace RalsaLix
                     {
 
 
+                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 97; i < 112; i++)
@@ -143,6 +147,7 @@ namespace RalsaLix
                     {
 
 
+                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 65; i < 123; i++)
@@ -171,6 +176,7 @@ namespace RalsaLix
                     {
 
 
+                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 65; i < 123; i++)
@@ -200,6 +206,7 @@ namespace RalsaLix
                     {
 
 
+                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 39; i < 75; i++)
@@ -226,6 +233,7 @@ namespace RalsaLix
                     {
 
 
+                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 65; i < 123; i++)
@@ -266,6 +274,7 @@ namespace RalsaLix
                     {
 
 
+                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 65; i < 105; i++)
@@ -295,6 +304,7 @@ namespace RalsaLix
 
 
 
+                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 33; i < 256; i++)
@@ -326,6 +336,7 @@ namespace RalsaLix
                     {
 
 
+                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 33; i < 256; i++)
@@ -357,6 +368,7 @@ namespace RalsaLix
                     {
 
 
+                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 33; i < 250; i++)
@@ -398,6 +410,21 @@ namespace RalsaLix
 
         }
 
+
+        private void DisposeCustomShapeButtons()
+        {
+            for (int i = flowLayoutCustomShape.Controls.Count - 1; i >= 0; i--)
+            {
+                Control ctl = flowLayoutCustomShape.Controls[i];
+                Font f = ctl.Font;
+                bool ownFont = !ReferenceEquals(f, flowLayoutCustomShape.Font);
+                ctl.Dispose();
+                if (ownFont && f != null)
+                {
+                    f.Dispose();
+                }
+            }
+        }
 
         private void tsmiCircle_Click(object sender, EventArgs e)
         {
