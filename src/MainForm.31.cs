@@ -846,11 +846,12 @@ namespace RalsaLix
                         if (fSizemb <= 6)
                         {
                             groupBoxImgProcessing.Enabled = true;
-                            Image image = Image.FromFile(path1);
+                            Image original = Image.FromFile(path1);
                             // The image is capped at 500 pixels on each side; each dimension is
                             // clamped on its own, so the aspect ratio is not kept. A 1000x400
                             // image becomes 500x400.
-                            image = new Bitmap(image, new Size(Math.Min(image.Width, 500), Math.Min(image.Height, 500)));
+                            Image image = new Bitmap(original, new Size(Math.Min(original.Width, 500), Math.Min(original.Height, 500)));
+                            original.Dispose();
 
                             shapePicture.BackgroundImage = image;
                             shapePicture.Image = image; 
@@ -1040,10 +1041,11 @@ namespace RalsaLix
                     // decoding, to limit memory use of the preview.
                     if (fSizemb <= 6)
                     {
-                        image = Image.FromFile(OpenImageDialog.FileName);
+                        Image original = Image.FromFile(OpenImageDialog.FileName);
                         // Same 500-pixel cap per side as for series images; width and height are
                         // clamped independently.
-                        image = new Bitmap(image, new Size(Math.Min(image.Width, 500), Math.Min(image.Height, 500)));
+                        image = new Bitmap(original, new Size(Math.Min(original.Width, 500), Math.Min(original.Height, 500)));
+                        original.Dispose();
 
                         txtImgPath.Text = OpenImageDialog.FileName;
                         shapePicture.PathImage = txtImgPath.Text;
