@@ -16,6 +16,7 @@ namespace RalsaLix
     {
         void OpenFileNew()
         {
+            bool frontShown = panel2.Visible;
             try
             {
                 bool check = true;
@@ -857,9 +858,11 @@ namespace RalsaLix
                 rulerSizeBothside();
                 undoredoEnabel();
             }
-            catch
+            catch (Exception ex)
             {
-
+                panel2.Visible = frontShown;
+                panel3.Visible = !frontShown;
+                MessageBox.Show(ex.Message);
             }
             
         }
