@@ -10,9 +10,9 @@ namespace RalsaLix
     public partial class MainForm : System.Windows.Forms.Form
     {
         /// <summary>
-        /// Runs once when the window opens. The whole body sits in one try with an empty catch, so
-        /// any exception quietly skips every later step, including opening the launch file or
-        /// starting a new design.
+        /// Runs once when the window opens. The whole body sits in one try, so any exception
+        /// skips every later step, including opening the launch file or starting a new design,
+        /// and its message is shown to the user.
         /// </summary>
         private void MainForm_Load(object sender, EventArgs e)
         {
@@ -274,7 +274,10 @@ namespace RalsaLix
                 customShapes = true;
                 panel2.Focus();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
     }
 }
