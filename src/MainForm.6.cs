@@ -425,10 +425,10 @@ namespace RalsaLix
                         panel2.Location = new Point(Convert.ToInt32(panel2.Location.X * float.Parse(zoomIndex) / oldIndex), Convert.ToInt32(panel2.Location.Y * float.Parse(zoomIndex) / oldIndex));
                         try
                         {
-                            // The new size is rounded to a whole number. If the font cannot be
+                            // The new size keeps its fraction. If the font cannot be
                             // rebuilt, the panel keeps its old watermark font and zooming carries
                             // on.
-                            panel2.WatermarkFont = new Font(panel2.WatermarkFont.Name, (Convert.ToInt32(float.Parse(zoomIndex) * panel2.WatermarkFont.Size / oldIndex)), panel2.WatermarkFont.Style);
+                            panel2.WatermarkFont = new Font(panel2.WatermarkFont.Name, (float.Parse(zoomIndex) * panel2.WatermarkFont.Size / oldIndex), panel2.WatermarkFont.Style);
                         }
                         catch { }
                         try
@@ -442,7 +442,7 @@ namespace RalsaLix
                         panel3.Location = new Point(Convert.ToInt32(panel3.Location.X * float.Parse(zoomIndex) / oldIndex), Convert.ToInt32(panel3.Location.Y * float.Parse(zoomIndex) / oldIndex));
                         try
                         {
-                            panel3.WatermarkFont = new Font(panel3.WatermarkFont.Name, (Convert.ToInt32(float.Parse(zoomIndex) * panel3.WatermarkFont.Size / oldIndex)), panel3.WatermarkFont.Style);
+                            panel3.WatermarkFont = new Font(panel3.WatermarkFont.Name, (float.Parse(zoomIndex) * panel3.WatermarkFont.Size / oldIndex), panel3.WatermarkFont.Style);
                         }
                         catch { }
                         foreach (Control control in panel2.Controls)
@@ -466,10 +466,10 @@ namespace RalsaLix
                                     }
                                     // Text in a LabelTransparent scales with the zoom only when
                                     // Wordsrink is false. For example, a 10-point font goes from
-                                    // 100% to 150% and becomes Convert.ToInt32(15) = 15 points.
+                                    // 100% to 150% and becomes 15 points, with no rounding.
                                     if (((control is LabelTransparent)) && (!((LabelTransparent)control).Wordsrink))
                                     {
-                                        control.Font = new Font(control.Font.Name, Convert.ToInt32(float.Parse(zoomIndex) * control.Font.Size / oldIndex), control.Font.Style);
+                                        control.Font = new Font(control.Font.Name, float.Parse(zoomIndex) * control.Font.Size / oldIndex, control.Font.Style);
                                     }
                                 }
                                 panel2.Invalidate();
@@ -492,7 +492,7 @@ namespace RalsaLix
                                     }
                                     if (((control is LabelTransparent)) && (!((LabelTransparent)control).Wordsrink))
                                     {
-                                        control.Font = new Font(control.Font.Name, Convert.ToInt32(float.Parse(zoomIndex) * control.Font.Size / oldIndex), control.Font.Style);
+                                        control.Font = new Font(control.Font.Name, float.Parse(zoomIndex) * control.Font.Size / oldIndex, control.Font.Style);
                                     }
                                 }
                                 panel2.Invalidate();
