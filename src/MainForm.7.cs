@@ -15,10 +15,8 @@ namespace RalsaLix
     {
 		 private void newToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			// The dataset is released and obj removed before any prompt. Cancel or a dismissed
-			// dialog therefore still loses them even though the design stays on screen.
-			this.disposeDataset();
-			this.obj.Remove();
+			// The dataset is released and obj removed only on paths that open the wizard, so
+			// Cancel or a dismissed dialog keeps them while the design stays on screen.
 			// intSave 0 means this design has no file path yet, so saving goes through a dialog.
 			// intSave 1 means pathSave already names the file. Any other value opens the wizard
 			// with no prompt.
@@ -51,10 +49,9 @@ namespace RalsaLix
 									{
 										fileName += ".bzm";
 									}
-									// OpenOrCreate does not truncate. When the new data is shorter
-									// than an existing file, the old bytes after it remain in the
-									// file.
-									using (FileStream stream = new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write))
+									// Create truncates an existing file, so no old bytes remain
+									// after the new data.
+									using (FileStream stream = new FileStream(fileName, FileMode.Create, FileAccess.Write))
 									{
 										BinaryFormatter formatter = new BinaryFormatter();
 										List<Class2> items = this.BuildCardItems();
@@ -65,6 +62,7 @@ namespace RalsaLix
 										this.comboBox1.SelectedIndex = this.indexCount;
 										this.disposeDataset();
 									}
+									this.obj.Remove();
 									this.ResetPanels();
 									// The collapse and the width of 284 return the left pane to
 									// its start-up layout before the wizard runs. The intSave 1
@@ -80,6 +78,8 @@ namespace RalsaLix
 						if (result == DialogResult.No)
 						{
 							this.HideIcon();
+							this.disposeDataset();
+							this.obj.Remove();
 							this.ResetPanels();
 							this.splitContainer2Left.Panel2Collapsed = true;
 							this.splitContainer2Left.Width = 284;
@@ -93,6 +93,8 @@ namespace RalsaLix
 						try
 						{
 							this.HideIcon();
+							this.disposeDataset();
+							this.obj.Remove();
 							this.ResetPanels();
 							this.splitContainer2Left.Panel2Collapsed = true;
 							this.splitContainer2Left.Width = 284;
@@ -124,9 +126,8 @@ namespace RalsaLix
 							{
 								this.HideIcon();
 								// This writes over the file already chosen for this design with no
-								// dialog. The same rule about leftover bytes applies as for the
-								// first save.
-								using (FileStream stream = new FileStream(this.pathSave, FileMode.OpenOrCreate, FileAccess.Write))
+								// dialog. As in the first save, Create empties the file first.
+								using (FileStream stream = new FileStream(this.pathSave, FileMode.Create, FileAccess.Write))
 								{
 									BinaryFormatter formatter = new BinaryFormatter();
 									List<Class2> items = this.BuildCardItems();
@@ -136,6 +137,7 @@ namespace RalsaLix
 									this.disposeDataset();
 									this.comboBox1.SelectedIndex = this.indexCount;
 								}
+								this.obj.Remove();
 								this.ResetPanels();
 								New_Card_Format new_Card_Format = new New_Card_Format();
 								new_Card_Format.ShowDialog(this);
@@ -144,6 +146,8 @@ namespace RalsaLix
 							if (result == DialogResult.No)
 							{
 								this.HideIcon();
+								this.disposeDataset();
+								this.obj.Remove();
 								this.ResetPanels();
 								New_Card_Format new_Card_Format = new New_Card_Format();
 								new_Card_Format.ShowDialog(this);
@@ -155,6 +159,8 @@ namespace RalsaLix
 							try
 							{
 								this.HideIcon();
+								this.disposeDataset();
+								this.obj.Remove();
 								this.ResetPanels();
 								New_Card_Format new_Card_Format = new New_Card_Format();
 								new_Card_Format.ShowDialog(this);
@@ -175,6 +181,8 @@ namespace RalsaLix
 					try
 					{
 						this.HideIcon();
+						this.disposeDataset();
+						this.obj.Remove();
 						this.ResetPanels();
 						New_Card_Format new_Card_Format = new New_Card_Format();
 						new_Card_Format.ShowDialog(this);
