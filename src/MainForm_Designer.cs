@@ -50,7 +50,7 @@ namespace RalsaLix
                         // The path is remembered before the file is written, so it is set even if
                         // serialization then fails.
                         pathSave = path;
-                        using (FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write))
+                        using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
                         {
                             BinaryFormatter bf = new BinaryFormatter();
                             List<Class2> data = new List<Class2>();
@@ -230,7 +230,7 @@ namespace RalsaLix
                     string path;
                     // This branch relies on pathSave having been set by an earlier first save.
                     path = pathSave;
-                    using (FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write))
+                    using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
                     {
                         BinaryFormatter bf = new BinaryFormatter();
                         List<Class2> data = new List<Class2>();
