@@ -46,7 +46,7 @@ namespace RalsaLix
                                     {
                                         path = path + ".bzm";
                                     }
-                                    using (FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write))
+                                    using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
                                     {
                                         BinaryFormatter binary = new BinaryFormatter();
                                         List<Class2> c2 = new List<Class2>();
@@ -171,7 +171,7 @@ namespace RalsaLix
                             if (res == DialogResult.Yes)
                             {
                                 string path = this.pathSave;
-                                using (FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write))
+                                using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
                                 {
                                     BinaryFormatter binary = new BinaryFormatter();
                                     List<Class2> c2 = new List<Class2>();

@@ -68,9 +68,8 @@ namespace RalsaLix
                                     getExtension = getExtension + ".bzm";
                                 }
 
-                                // OpenOrCreate writes over an existing file starting from its
-                                // first byte.
-                                using (FileStream fs2 = new FileStream(getExtension, FileMode.OpenOrCreate, FileAccess.Write))
+                                // Create empties an existing file before writing to it.
+                                using (FileStream fs2 = new FileStream(getExtension, FileMode.Create, FileAccess.Write))
                                 {
                                     BinaryFormatter bf2 = new BinaryFormatter();
                                     var b = new List<RalsaLix.Class_Folder.Class2>();
@@ -382,7 +381,7 @@ namespace RalsaLix
                             // From here to the end of the using block, the save repeats the
                             // first-save branch step for step with list c, so the file layout is
                             // the same in both branches.
-                            using (FileStream fs2 = new FileStream(getExtension, FileMode.OpenOrCreate, FileAccess.Write))
+                            using (FileStream fs2 = new FileStream(getExtension, FileMode.Create, FileAccess.Write))
                             {
                                 BinaryFormatter bf2 = new BinaryFormatter();
                                 var c = new List<RalsaLix.Class_Folder.Class2>();

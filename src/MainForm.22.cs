@@ -67,7 +67,7 @@ namespace RalsaLix
                                 }
                                 // The stream is opened for writing only. The using block disposes
                                 // it even if building the list throws.
-                                using (FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write))
+                                using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
                                 {
                                     // BinaryFormatter writes the whole list as one object graph.
                                     // Class2 and every value passed into it must therefore be
@@ -455,7 +455,7 @@ namespace RalsaLix
                             // From this point the save steps match the new-file branch. Any change
                             // to the saved fields must be made in both branches, or files saved
                             // through them will differ.
-                            using (FileStream fs = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write))
+                            using (FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write))
                             {
                                 BinaryFormatter serializer = new BinaryFormatter();
                                 List<Class2> serializelist = new List<Class2>();

@@ -65,10 +65,7 @@ namespace RalsaLix
                             {
                                 pathStore1 = pathStore1 + ".bzm";
                             }
-                            // OpenOrCreate does not truncate the file. If the new data is shorter
-                            // than an older file at the same path, the old trailing bytes stay
-                            // after it.
-                            using (FileStream stream = new FileStream(pathStore1, FileMode.OpenOrCreate, FileAccess.Write))
+                            using (FileStream stream = new FileStream(pathStore1, FileMode.Create, FileAccess.Write))
                             {
                                 BinaryFormatter formatter1 = new BinaryFormatter();
                                 // The record order in the list is fixed: the front panel (panel2),
@@ -459,9 +456,7 @@ namespace RalsaLix
                         string pathsave1 = pathSave;
                         // The stream is opened before the try, so an exception in this constructor
                         // skips the finally and goes straight to the outer catch.
-                        // OpenOrCreate does not truncate, so a shorter save leaves the old
-                        // trailing bytes at the end of the file.
-                        FileStream stream = new FileStream(pathsave1, FileMode.OpenOrCreate, FileAccess.Write);
+                        FileStream stream = new FileStream(pathsave1, FileMode.Create, FileAccess.Write);
                         try
                         {
                             BinaryFormatter formatter1 = new BinaryFormatter();

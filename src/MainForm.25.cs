@@ -51,7 +51,7 @@ namespace RalsaLix
                                 {
                                     fileName = (fileName + ".bzm");
                                 }
-                                using (System.IO.FileStream _Stream = new System.IO.FileStream(fileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write))
+                                using (System.IO.FileStream _Stream = new System.IO.FileStream(fileName, System.IO.FileMode.Create, System.IO.FileAccess.Write))
                                 {
                                     BinaryFormatter bf = new BinaryFormatter();
                                     System.Collections.Generic.List<Class2> l = new System.Collections.Generic.List<Class2>();
@@ -415,7 +415,7 @@ namespace RalsaLix
                             // pathSave is used exactly as stored, with no dialog and no extension
                             // check, unlike the intSave == 0 branch.
                             string fileName = pathSave;
-                            using (System.IO.FileStream _Stream = new System.IO.FileStream(fileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write))
+                            using (System.IO.FileStream _Stream = new System.IO.FileStream(fileName, System.IO.FileMode.Create, System.IO.FileAccess.Write))
                             {
                                 BinaryFormatter bf = new BinaryFormatter();
                                 System.Collections.Generic.List<Class2> l = new System.Collections.Generic.List<Class2>();

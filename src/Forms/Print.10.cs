@@ -167,7 +167,7 @@ namespace RalsaLix.Forms
                                 this.comboxCardSize.SelectedIndex = 0;
                             }
                             path = System.Windows.Forms.Application.StartupPath + @"\Formats\" + this.listBoxPrintProfile.SelectedItem.ToString() + ".drp";
-                            System.IO.FileStream serializationStream = new System.IO.FileStream(path, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
+                            System.IO.FileStream serializationStream = new System.IO.FileStream(path, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                             BinaryFormatter formatter = new BinaryFormatter();
                             List<Class2> list = new List<Class2>();
                             list.Add(new Class2(this.currentSetting, this.profilename, this.currentSetting.PrinterSettings.PrinterName));
@@ -374,7 +374,7 @@ namespace RalsaLix.Forms
                                 this.comboxCardSize.SelectedIndex = 0;
                             }
                             fileName = System.Windows.Forms.Application.StartupPath + @"\Formats\" + this.listBoxPrintProfile.SelectedItem.ToString() + ".drp";
-                            System.IO.FileStream saveStream = new System.IO.FileStream(fileName, System.IO.FileMode.OpenOrCreate, System.IO.FileAccess.Write);
+                            System.IO.FileStream saveStream = new System.IO.FileStream(fileName, System.IO.FileMode.Create, System.IO.FileAccess.Write);
                             BinaryFormatter formatter2 = new BinaryFormatter();
                             List<Class2> list2 = new List<Class2>();
                             list2.Add(new Class2(this.currentSetting, this.profilename, this.currentSetting.PrinterSettings.PrinterName));

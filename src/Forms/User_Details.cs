@@ -2603,7 +2603,7 @@ namespace RalsaLix.Forms
         // LineControl, followed by the card itself. Children of any other type are not written.
         // The file name is fixed, so every save goes to the same temp file.
         string path = System.IO.Path.GetTempPath() + @"\tinkutemp.bzm";
-        FileStream fstreamObj = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write);
+        FileStream fstreamObj = new FileStream(path, FileMode.Create, FileAccess.Write);
         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatterObj = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
         List<Class2> listObj = new List<Class2>();
         // The casts below make each variable refer to the control that sits on panel2. The renames
