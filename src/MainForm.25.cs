@@ -20,8 +20,8 @@ namespace RalsaLix
         /// <summary>
         /// Exit handler. intSave picks the flow: 0 asks the user for a new file path, 1 writes over
         /// the known pathSave, and any other value only asks for confirmation. Any path that does
-        /// not return falls through to the demo notice and the process kill at the end. This
-        /// includes a path where the outer catch has swallowed an exception.
+        /// not return falls through to the demo notice and the process kill at the end. An
+        /// exception, such as a failed save, is shown and keeps the program open.
         /// </summary>
         private void exitToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
         {
@@ -732,13 +732,14 @@ namespace RalsaLix
                     }
                 }
             }
-            catch
+            catch (System.Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show(ex.Message, "ELTETIX Business Card Maker (Demo)", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                return;
             }
 
-            // This is reached after every teardown, and also after any exception swallowed by the
-            // outer catch. The trial notice is modal, so the kill waits until the user closes it.
+            // This is reached after every teardown, but not after an exception, which returns in the
+            // catch. The trial notice is modal, so the kill waits until the user closes it.
             try
             {
                 RalsaLix.Forms.Demo_Limitation _limits = new Demo_Limitation();
