@@ -1265,7 +1265,7 @@ namespace RalsaLix
                     if (txtImage.Text != "")
                     {
                         Image img1 = Image.FromFile(txtImage.Text);
-                        img1 = new Bitmap(img1, new Size(Math.Min(img1.Width, 500), Math.Min(img1.Height, 500)));
+                        using (Image loaded = img1) img1 = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
                         ShapeControl2.ShapeControl2 shapeControl21 = new ShapeControl2.ShapeControl2();
                         obj.WireControl(shapeControl21);
                         shapeControl21.Shape = ShapeControl2.ShapeType.Rectangle;

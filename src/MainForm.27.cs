@@ -1584,7 +1584,7 @@ namespace RalsaLix
                                 // Each side is capped at 500 on its own, so the aspect ratio can
                                 // change. For example, 800x300 becomes 500x300, and 300x200 stays
                                 // as it is.
-                                imageload = new Bitmap(imageload, new Size(Math.Min(imageload.Width, 500), Math.Min(imageload.Height, 500)));
+                                using (Image loaded = imageload) imageload = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
                             }
                             catch 
                             {
@@ -1641,7 +1641,7 @@ namespace RalsaLix
                             try
                             {
                                 imageload1 = Image.FromFile(_lblImageB);
-                                imageload1 = new Bitmap(imageload1, new Size(Math.Min(imageload1.Width, 500), Math.Min(imageload1.Height, 500)));
+                                using (Image loaded = imageload1) imageload1 = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
                             }
                             catch
                             {
@@ -1693,7 +1693,7 @@ namespace RalsaLix
                             {
                                 imageload = Image.FromFile(_lblImage);
 
-                                imageload = new Bitmap(imageload, new Size(Math.Min(imageload.Width, 500), Math.Min(imageload.Height, 500)));
+                                using (Image loaded = imageload) imageload = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
                             }
                             catch {
                                 imageload = null;
@@ -1739,7 +1739,7 @@ namespace RalsaLix
                             {
                                 imageload1 = Image.FromFile(_lblImageB);
 
-                                imageload1 = new Bitmap(imageload1, new Size(Math.Min(imageload1.Width, 500), Math.Min(imageload1.Height, 500)));
+                                using (Image loaded = imageload1) imageload1 = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
                             }
                             catch
                             {

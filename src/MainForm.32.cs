@@ -598,7 +598,7 @@ namespace RalsaLix {
                         // capped on its own, so the aspect ratio is kept only when both sides are
                         // already within the cap. For example, 1200x900 becomes 500x500, 800x300
                         // becomes 500x300, and 320x240 stays 320x240.
-                        original = new Bitmap(original, new Size(Math.Min(original.Width, 500), Math.Min(original.Height, 500)));
+                        using (Image loaded = original) original = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
                         this.btnPanel2Apply.Enabled = true;
                         this.groupBoxPanel2ImgProc.Enabled = true;
                         this.btnPanel2Reset.Enabled = true;

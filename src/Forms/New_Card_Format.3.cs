@@ -695,7 +695,7 @@ namespace RalsaLix.Forms
                         imgTemplate = Image.FromFile(ofd.FileName);
                         // Each side is capped at 500 on its own, so the aspect ratio can change.
                         // For example, 1000x400 becomes 500x400, and 300x200 is copied at 300x200.
-                        imgTemplate = new Bitmap(imgTemplate, new Size(Math.Min(imgTemplate.Width, 500), Math.Min(imgTemplate.Height, 500)));
+                        using (Image loaded = imgTemplate) imgTemplate = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
 
                         txtImage.Text = ofd.FileName;
                         // Index 1 shows the picture on the front only, 2 on the back only and 3 on

@@ -374,7 +374,7 @@ namespace RalsaLix.Forms
                         // ratio holds only when neither exceeds 500. 1200 by 800 becomes 500 by
                         // 500, and 300 by 800 becomes 300 by 500. The previews and later steps get
                         // this capped copy.
-                        img = new Bitmap(img, new Size(Math.Min(img.Width, 500), Math.Min(img.Height, 500)));
+                        using (Image loaded = img) img = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
                         textBox4.Text = openFileDialog1.FileName;                            // Image path setting of shape
                         // str remembers the browsed path. Re-entering image mode reuses img only
                         // while textBox4 still shows that same path.

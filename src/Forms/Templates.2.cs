@@ -1592,7 +1592,7 @@ namespace RalsaLix.Forms
 										// Width and height are each capped at 500 on their own, so
 										// the aspect ratio can change. For example, 1200x800
 										// becomes 500x500, and 300x900 becomes 300x500.
-										image1 = new Bitmap(image1, new Size(Math.Min(image1.Width, 500), Math.Min(image1.Height, 500)));
+										using (Image loaded = image1) image1 = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
 										ShapeControl2.ShapeControl2 shapeControl = new ShapeControl2.ShapeControl2();
 										obj.WireControl(shapeControl);
 										shapeControl.Shape = ShapeControl2.ShapeType.Rectangle;
@@ -1647,7 +1647,7 @@ namespace RalsaLix.Forms
 									if (num19 <= 6m)
 									{
 										Image image2 = Image.FromFile(_lblImageB);
-										image2 = new Bitmap(image2, new Size(Math.Min(image2.Width, 500), Math.Min(image2.Height, 500)));
+										using (Image loaded = image2) image2 = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
 										ShapeControl2.ShapeControl2 shapeControl2 = new ShapeControl2.ShapeControl2();
 										obj.WireControl(shapeControl2);
 										shapeControl2.Shape = ShapeControl2.ShapeType.Rectangle;
@@ -1696,7 +1696,7 @@ namespace RalsaLix.Forms
 									if (num21 <= 6m)
 									{
 										Image image3 = Image.FromFile(_lblImage);
-										image3 = new Bitmap(image3, new Size(Math.Min(image3.Width, 500), Math.Min(image3.Height, 500)));
+										using (Image loaded = image3) image3 = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
 										ShapeControl2.ShapeControl2 shapeControl3 = new ShapeControl2.ShapeControl2();
 										obj.WireControl(shapeControl3);
 										shapeControl3.Shape = ShapeControl2.ShapeType.Rectangle;
@@ -1739,7 +1739,7 @@ namespace RalsaLix.Forms
 									if (num23 <= 6m)
 									{
 										Image image4 = Image.FromFile(_lblImageB);
-										image4 = new Bitmap(image4, new Size(Math.Min(image4.Width, 500), Math.Min(image4.Height, 500)));
+										using (Image loaded = image4) image4 = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
 										ShapeControl2.ShapeControl2 shapeControl4 = new ShapeControl2.ShapeControl2();
 										obj.WireControl(shapeControl4);
 										shapeControl4.Shape = ShapeControl2.ShapeType.Rectangle;

@@ -2143,7 +2143,7 @@ namespace RalsaLix.Forms
                             // Each side is capped at 500 px on its own, so the aspect ratio
                             // changes when only one side is over. For example, 1200x800 becomes
                             // 500x500, 300x900 becomes 300x500, and 400x300 stays the same.
-                            image1 = new Bitmap(image1, new Size(Math.Min(image1.Width, 500), Math.Min(image1.Height, 500)));
+                            using (System.Drawing.Image loaded = image1) image1 = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
 
                             ShapeControl2.ShapeControl2 shapecontrol1 = new ShapeControl2.ShapeControl2();
                             obj.WireControl(shapecontrol1);
@@ -2215,7 +2215,7 @@ namespace RalsaLix.Forms
                         if (mbs <= 6)
                         {
                             System.Drawing.Image image2 = System.Drawing.Image.FromFile(_lblImageB);
-                            image2 = new Bitmap(image2, new Size(Math.Min(image2.Width, 500), Math.Min(image2.Height, 500)));
+                            using (System.Drawing.Image loaded = image2) image2 = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
 
                             ShapeControl2.ShapeControl2 shapecontrol3 = new ShapeControl2.ShapeControl2();
                             obj.WireControl(shapecontrol3);
@@ -2272,7 +2272,7 @@ namespace RalsaLix.Forms
                         if (mbs <= 6)
                         {
                             System.Drawing.Image image1 = System.Drawing.Image.FromFile(_lblImage);
-                            image1 = new Bitmap(image1, new Size(Math.Min(image1.Width, 500), Math.Min(image1.Height, 500)));
+                            using (System.Drawing.Image loaded = image1) image1 = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
 
                             ShapeControl2.ShapeControl2 shapecontrol1 = new ShapeControl2.ShapeControl2();
                             obj.WireControl(shapecontrol1);
@@ -2326,7 +2326,7 @@ namespace RalsaLix.Forms
                         if (mbs <= 6)
                         {
                             System.Drawing.Image image2 = System.Drawing.Image.FromFile(_lblImageB);
-                            image2 = new Bitmap(image2, new Size(Math.Min(image2.Width, 500), Math.Min(image2.Height, 500)));
+                            using (System.Drawing.Image loaded = image2) image2 = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
 
                             ShapeControl2.ShapeControl2 shapecontrol3 = new ShapeControl2.ShapeControl2();
                             obj.WireControl(shapecontrol3);

@@ -1271,7 +1271,7 @@ namespace RalsaLix.Forms
               this.imgTemplate = Image.FromFile(fileopen.FileName);
               // Each side is clamped to 500 px on its own, so the aspect ratio can change: 1000 x
               // 400 becomes 500 x 400.
-              this.imgTemplate = new Bitmap(this.imgTemplate, new Size(Math.Min(this.imgTemplate.Width, 500), Math.Min(this.imgTemplate.Height, 500)));
+              using (Image loaded = this.imgTemplate) this.imgTemplate = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
               // The path is written only after the file has loaded. A file Image.FromFile cannot
               // read leaves txtimage empty and ends in the catch.
               this.txtimage.Text = fileopen.FileName;
@@ -2272,7 +2272,7 @@ namespace RalsaLix.Forms
                 this.lblinvalid.Visible = false;
                 this.imgfromExcel = Image.FromFile(this.txtimage.Text);
                 // Same 500 px clamp per side as the browse path.
-                this.imgfromExcel = new Bitmap(this.imgfromExcel, new Size(Math.Min(this.imgfromExcel.Width, 500), Math.Min(this.imgfromExcel.Height, 500)));
+                using (Image loaded = this.imgfromExcel) this.imgfromExcel = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
               }
               catch
               {
