@@ -16,9 +16,13 @@ namespace RalsaLix.Tests
                 string path = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".bzm");
                 var form = Ui.NewCard();
                 Ui.Click(form, "tsmiText1_Click");
-                form.panel2.Controls.OfType<LabelTransparent>().Single().Text = "Saved text";
+                form.panel2.Controls.OfType<LabelTransparent>().Single().Text = new string('x', 1 << 16);
                 Ui.FileDialog(path, () => Ui.Click(form, "saveAsToolStripMenuItem_Click"));
-                Assert.True(File.Exists(path));
+                long longer = new FileInfo(path).Length;
+                // Save writes a shorter design over the same file, leaving none of the old bytes behind.
+                form.panel2.Controls.OfType<LabelTransparent>().Single().Text = "Saved text";
+                Ui.CloseModals(() => Ui.Click(form, "saveToolStripMenuItem_Click"));
+                Assert.True(new FileInfo(path).Length < longer - 60000);
                 form.panel2.Controls.OfType<LabelTransparent>().Single().Text = "changed";
                 Ui.FileDialog(path, () => Ui.Click(form, "openToolStripMenuItem_Click"));
                 Assert.Equal("Saved text", form.panel2.Controls.OfType<LabelTransparent>().Single().Text);

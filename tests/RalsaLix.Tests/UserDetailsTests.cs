@@ -215,6 +215,10 @@ namespace RalsaLix.Tests
                 Assert.Equal(Color.Blue.ToArgb(), line.LineColor.ToArgb());
                 Assert.Equal(4f, line.LineWidth);
                 Assert.Equal(60m, line.TranspancyOpacity);
+                // A width of 20, which the line pane allows, goes through the dialog with the opacity kept.
+                line.LineWidth = 20;
+                Answer<Line_Control_Properties>(d => Ui.Click(d, "button2_Click"), () => Ui.Call(line, "OnDoubleClick", EventArgs.Empty));
+                Assert.Equal(new[] { 20m, 60m }, new[] { (decimal)line.LineWidth, line.TranspancyOpacity });
                 form.Dispose();
             });
         }

@@ -128,6 +128,14 @@ namespace RalsaLix.Tests
                 area.AutoScrollPosition = new Point(150, 100);
                 Assert.True(f.panel3.Left < 0 && f.panel3.Top < 0);
                 RulersOn(f.panel3, f, 400);
+                // A 9 point text is 9 points again after zooming to 25 % and back.
+                Ui.Click(f, "tsmi75_Click");
+                Ui.Click(f, "tsmiText1_Click");
+                var text = f.panel3.Controls.OfType<LabelTransparent>().Single();
+                text.Font = new Font(text.Font.Name, 9f);
+                Ui.Click(f, "tsmiZoom25_Click");
+                Ui.Click(f, "tsmi75_Click");
+                Assert.Equal(9f, text.Font.Size);
                 f.Dispose();
             });
         }
@@ -397,6 +405,11 @@ namespace RalsaLix.Tests
                     Math.Abs(label.Left - x * card.Width / 414.0) <= 1 && Math.Abs(label.Top - y * card.Height / 157.0) <= 1, label.Text + " at " + label.Location);
                 at(front, 100, 40);
                 at(back, 200, 80);
+                // Choosing the entry again adds the fields once more and leaves those already placed where they are.
+                Point placed = front.Location;
+                f.cmbUserDetails.SelectedIndex = -1;
+                f.cmbUserDetails.SelectedIndex = 0;
+                Assert.Equal(placed, front.Location);
                 f.Dispose();
             });
         }
