@@ -9,7 +9,7 @@ using Xunit;
 
 namespace RalsaLix.Tests
 {
-    /// <summary>Issue 8: the new-card wizard as MainForm opens it, and the card it makes.</summary>
+    /// <summary>The new-card wizard as MainForm opens it, and the card it makes.</summary>
     public class NewCardFormatTests
     {
         static T F<T>(object o, string name) => Ui.Field<T>(o, name);

@@ -16,7 +16,7 @@ using Picture = ShapeControl2.ShapeControl2;
 namespace RalsaLix.Tests
 {
     /// <summary>
-    /// Issue 10: File > Print as MainForm opens it - print profiles, preview, printing to the PDF
+    /// File > Print as MainForm opens it - print profiles, preview, printing to the PDF
     /// queue (CUPS), batch data and the fit modes. Pages are checked in inches: the default
     /// 85.6 x 53.98 mm card is 324 x 204 px at 96 dpi, 3.375 x 2.125 in on paper.
     /// </summary>

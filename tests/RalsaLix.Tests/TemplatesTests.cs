@@ -10,7 +10,7 @@ using Xunit;
 
 namespace RalsaLix.Tests
 {
-    /// <summary>Issue 9: the template gallery as MainForm and the wizard open it, and the card it makes.</summary>
+    /// <summary>The template gallery as MainForm and the wizard open it, and the card it makes.</summary>
     public class TemplatesTests
     {
         static T F<T>(object o, string name) => Ui.Field<T>(o, name);

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace RalsaLix.Tests
 {
-    /// <summary>Issue 7, jobs 6, 7, 8 and 10: zoom and rulers; grid, watermark, card background and size; colour schemes,
+    /// <summary>Zoom and rulers; grid, watermark, card background and size; colour schemes,
     /// built-in templates and profile fields; About, Help, Buy now, Share, Mail and the web links.</summary>
     public class ViewJobsTests
     {
