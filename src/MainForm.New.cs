@@ -20,8 +20,7 @@ namespace RalsaLix
 			// intSave 0 means this design has no file path yet, so saving goes through a dialog.
 			// intSave 1 means pathSave already names the file. Any other value opens the wizard
 			// with no prompt.
-			bool flag = this.intSave == 0;
-			if (flag)
+			if (this.intSave == 0)
 			{
 				try
 				{
@@ -114,8 +113,7 @@ namespace RalsaLix
 			}
 			else
 			{
-				bool flag2 = this.intSave == 1;
-				if (flag2)
+				if (this.intSave == 1)
 				{
 					try
 					{

@@ -101,13 +101,13 @@ namespace RalsaLix
                 // and shape.
                 if (radioButton3.Checked)
                 {
-                    double double92 = Convert.ToDouble(this.numericUpDown2.Value);
-                    double double84 = Convert.ToDouble(this.numericUpDown3.Value);
+                    double widthMm = Convert.ToDouble(this.numericUpDown2.Value);
+                    double heightMm = Convert.ToDouble(this.numericUpDown3.Value);
                     // 3.779527559 is pixels per millimetre at 96 DPI (96 / 25.4); an 85 x 55 mm
                     // card becomes 321 x 208 pixels after Convert.ToInt32 rounds to the nearest
                     // integer.
-                    this.resizedW = Convert.ToInt32(double92 * 3.779527559);
-                    this.resizedH = Convert.ToInt32(double84 * 3.779527559);
+                    this.resizedW = Convert.ToInt32(widthMm * 3.779527559);
+                    this.resizedH = Convert.ToInt32(heightMm * 3.779527559);
                     this.panel2.Width = resizedW;
                     this.panel2.Height = resizedH;
                     this.panel3.Width = resizedW;
@@ -131,10 +131,10 @@ namespace RalsaLix
                 }
                 if (radioButton4.Checked)
                 {
-                    double double61 = Convert.ToDouble(this.numericUpDown2.Value);
-                    double double12 = Convert.ToDouble(this.numericUpDown3.Value);
-                    this.resizedW = Convert.ToInt32(double61 * 3.779527559);
-                    this.resizedH = Convert.ToInt32(double12 * 3.779527559);
+                    double widthMm = Convert.ToDouble(this.numericUpDown2.Value);
+                    double heightMm = Convert.ToDouble(this.numericUpDown3.Value);
+                    this.resizedW = Convert.ToInt32(widthMm * 3.779527559);
+                    this.resizedH = Convert.ToInt32(heightMm * 3.779527559);
                     this.panel2.Width = resizedW;
                     this.panel2.Height = resizedH;
                     this.panel3.Width = resizedW;
@@ -156,10 +156,10 @@ namespace RalsaLix
                 }
                 if (radioButton5.Checked)
                 {
-                    double double68 = Convert.ToDouble(this.numericUpDown2.Value);
-                    double double85 = Convert.ToDouble(this.numericUpDown3.Value);
-                    this.resizedW = Convert.ToInt32(double68 * 3.779527559);
-                    this.resizedH = Convert.ToInt32(double85 * 3.779527559);
+                    double widthMm = Convert.ToDouble(this.numericUpDown2.Value);
+                    double heightMm = Convert.ToDouble(this.numericUpDown3.Value);
+                    this.resizedW = Convert.ToInt32(widthMm * 3.779527559);
+                    this.resizedH = Convert.ToInt32(heightMm * 3.779527559);
                     this.panel2.Width = resizedW;
                     this.panel2.Height = resizedH;
                     this.panel3.Width = resizedW;

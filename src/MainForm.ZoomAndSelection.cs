@@ -398,20 +398,20 @@ namespace RalsaLix
                     // This runs before any scaling, and before the percentage is even parsed.
                     obj.Remove();
                     undoredoEnabel();
-                    bool flag3 = false;
-                    bool flag4 = false;
+                    bool frontWasVisible = false;
+                    bool backWasVisible = false;
                     // Both panels are hidden while every child is resized, so the layout is not
-                    // repainted once per control. flag3 and flag4 record which panels were
-                    // visible, and only those are shown again at the end.
+                    // repainted once per control. frontWasVisible and backWasVisible record which
+                    // panels were visible, and only those are shown again at the end.
                     if (panel2.Visible)
                     {
                         panel2.Visible = false;
-                        flag3 = true;
+                        frontWasVisible = true;
                     }
                     if (panel3.Visible)
                     {
                         panel3.Visible = false;
-                        flag4 = true;
+                        backWasVisible = true;
                     }
                     string zoomIndex = comboBox1.SelectedItem.ToString().Trim(new char[] { '%' }).ToString();
                     int oldIndex = Convert.ToInt32(oldZoomIndex.Trim(new char[] { '%' }).ToString());
@@ -546,11 +546,11 @@ namespace RalsaLix
                         panel5.AutoScroll = true;
                     }
                     catch { }
-                    if (flag3)
+                    if (frontWasVisible)
                     {
                         panel2.Visible = true;
                     }
-                    if (flag4)
+                    if (backWasVisible)
                     {
                         panel3.Visible = true;
                     }
