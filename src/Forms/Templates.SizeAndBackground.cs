@@ -80,12 +80,12 @@ namespace RalsaLix.Forms
 							this.panel3.Visible = false;
 							int width = this.panel2.Width;
 							int height = this.panel2.Height;
-							float num2 = 414f;
-							float num3 = 157f;
+							float targetWidth = 414f;
+							float targetHeight = 157f;
 							if (this.comboBox4.SelectedIndex == 0)
 							{
-								num2 = 329f;
-								num3 = 164f;
+								targetWidth = 329f;
+								targetHeight = 164f;
 								this.panel2.Size = new Size(329, 164);
 								this.panel2.Location = new Point(47, 17);
 								this.panel3.Location = new Point(47, 203);
@@ -93,28 +93,28 @@ namespace RalsaLix.Forms
 							}
 							else
 							{
-								num2 = 190f;
-								num3 = 273f;
+								targetWidth = 190f;
+								targetHeight = 273f;
 								this.panel2.Location = new Point(15, 51);
 								this.panel3.Location = new Point(219, 51);
 							}
-							float num4 = (float)width;
-							float num5 = (float)height;
+							float oldWidth = width;
+							float oldHeight = height;
 							// When the face already has the target size, the percents would be
 							// zero, so the scaling pass is skipped.
-							if (num2 != num4 || num3 != num5)
+							if (targetWidth != oldWidth || targetHeight != oldHeight)
 							{
 								// Percent change per axis, used to move and resize every control.
 								// Example: a width going from 414 to 329 gives (329 - 414) * 100 /
 								// 414 ≈ -20.5, so a control at X = 100 moves by (int)(100 * -20.5
 								// / 100) = -20, to X = 80. A height going from 157 to 164 gives
 								// about +4.5.
-								float num6 = (num2 - num4) * 100f / num4;
-								float num7 = (num3 - num5) * 100f / num5;
-								this.panel2.Height = Convert.ToInt32(num3);
-								this.panel2.Width = Convert.ToInt32(num2);
-								this.panel3.Height = Convert.ToInt32(num3);
-								this.panel3.Width = Convert.ToInt32(num2);
+								float widthChangePct = (targetWidth - oldWidth) * 100f / oldWidth;
+								float heightChangePct = (targetHeight - oldHeight) * 100f / oldHeight;
+								this.panel2.Height = Convert.ToInt32(targetHeight);
+								this.panel2.Width = Convert.ToInt32(targetWidth);
+								this.panel3.Height = Convert.ToInt32(targetHeight);
+								this.panel3.Width = Convert.ToInt32(targetWidth);
 								foreach (Control control in this.panel2.Controls)
 								{
 									// Each control has its own try, so one control that throws
@@ -126,19 +126,12 @@ namespace RalsaLix.Forms
 										// controls are still scaled.
 										if (control.GetType() != typeof(Label))
 										{
-											Control target = control;
-											int oldX = control.Location.X;
-											Point location = control.Location;
-											int num8 = oldX + (int)((float)location.X * num6 / 100f);
-											Point location2 = control.Location;
-											int oldY = location2.Y;
-											Point location3 = control.Location;
-											target.Location = new Point(num8, oldY + (int)((float)location3.Y * num7 / 100f));
+											control.Location = new Point(control.Location.X + (int)((float)control.Location.X * widthChangePct / 100f), control.Location.Y + (int)((float)control.Location.Y * heightChangePct / 100f));
 											// A control named BARCODE is moved but keeps its pixel
 											// size.
 											if (control.Name != "BARCODE")
 											{
-												control.Size = new Size(control.Width + (int)((float)control.Width * num6 / 100f), control.Height + (int)((float)control.Height * num7 / 100f));
+												control.Size = new Size(control.Width + (int)((float)control.Width * widthChangePct / 100f), control.Height + (int)((float)control.Height * heightChangePct / 100f));
 											}
 											if (control is OrientAbleTextControls.OrientedTextLabel)
 											{
@@ -158,10 +151,10 @@ namespace RalsaLix.Forms
 									{
 										if (control2.GetType() != typeof(Label))
 										{
-											control2.Location = new Point(control2.Location.X + (int)((float)control2.Location.X * num6 / 100f), control2.Location.Y + (int)((float)control2.Location.Y * num7 / 100f));
+											control2.Location = new Point(control2.Location.X + (int)((float)control2.Location.X * widthChangePct / 100f), control2.Location.Y + (int)((float)control2.Location.Y * heightChangePct / 100f));
 											if (control2.Name != "BARCODE")
 											{
-												control2.Size = new Size(control2.Width + (int)((float)control2.Width * num6 / 100f), control2.Height + (int)((float)control2.Height * num7 / 100f));
+												control2.Size = new Size(control2.Width + (int)((float)control2.Width * widthChangePct / 100f), control2.Height + (int)((float)control2.Height * heightChangePct / 100f));
 											}
 											if (control2 is OrientAbleTextControls.OrientedTextLabel)
 											{
@@ -194,12 +187,12 @@ namespace RalsaLix.Forms
 							this.panel3.Visible = false;
 							int width2 = this.panel2.Width;
 							int height2 = this.panel2.Height;
-							float num9 = 414f;
-							float num10 = 157f;
+							float targetWidth = 414f;
+							float targetHeight = 157f;
 							if (this.comboBox4.SelectedIndex == 0)
 							{
-								num9 = 329f;
-								num10 = 164f;
+								targetWidth = 329f;
+								targetHeight = 164f;
 								this.panel2.Size = new Size(329, 164);
 								this.panel2.Location = new Point(47, 17);
 								this.panel3.Location = new Point(47, 203);
@@ -207,31 +200,31 @@ namespace RalsaLix.Forms
 							}
 							else
 							{
-								num9 = 190f;
-								num10 = 273f;
+								targetWidth = 190f;
+								targetHeight = 273f;
 								this.panel2.Location = new Point(15, 51);
 								this.panel3.Location = new Point(219, 51);
 							}
-							float num11 = (float)width2;
-							float num12 = (float)height2;
-							if (num9 != num11 || num10 != num12)
+							float oldWidth = width2;
+							float oldHeight = height2;
+							if (targetWidth != oldWidth || targetHeight != oldHeight)
 							{
-								float num13 = (num9 - num11) * 100f / num11;
-								float num14 = (num10 - num12) * 100f / num12;
-								this.panel2.Height = Convert.ToInt32(num10);
-								this.panel2.Width = Convert.ToInt32(num9);
-								this.panel3.Height = Convert.ToInt32(num10);
-								this.panel3.Width = Convert.ToInt32(num9);
+								float widthChangePct = (targetWidth - oldWidth) * 100f / oldWidth;
+								float heightChangePct = (targetHeight - oldHeight) * 100f / oldHeight;
+								this.panel2.Height = Convert.ToInt32(targetHeight);
+								this.panel2.Width = Convert.ToInt32(targetWidth);
+								this.panel3.Height = Convert.ToInt32(targetHeight);
+								this.panel3.Width = Convert.ToInt32(targetWidth);
 								foreach (Control control3 in this.panel2.Controls)
 								{
 									try
 									{
 										if (control3.GetType() != typeof(Label))
 										{
-											control3.Location = new Point(control3.Location.X + (int)((float)control3.Location.X * num13 / 100f), control3.Location.Y + (int)((float)control3.Location.Y * num14 / 100f));
+											control3.Location = new Point(control3.Location.X + (int)((float)control3.Location.X * widthChangePct / 100f), control3.Location.Y + (int)((float)control3.Location.Y * heightChangePct / 100f));
 											if (control3.Name != "BARCODE")
 											{
-												control3.Size = new Size(control3.Width + (int)((float)control3.Width * num13 / 100f), control3.Height + (int)((float)control3.Height * num14 / 100f));
+												control3.Size = new Size(control3.Width + (int)((float)control3.Width * widthChangePct / 100f), control3.Height + (int)((float)control3.Height * heightChangePct / 100f));
 											}
 											if (control3 is OrientAbleTextControls.OrientedTextLabel)
 											{
@@ -246,7 +239,7 @@ namespace RalsaLix.Forms
 												// panel width, then reduced by 5 and floored at 8.
 												// Example: size 20 going from 414 to 329 gives
 												// (int)(329 * 20 / 414) = 15, and 15 - 5 = 10.
-												labelTransparent.Font = new Font(labelTransparent.Font.Name, (float)((int)((float)((int)num9) * labelTransparent.Font.Size / num11) - 5), labelTransparent.Font.Style);
+												labelTransparent.Font = new Font(labelTransparent.Font.Name, (float)((int)((float)((int)targetWidth) * labelTransparent.Font.Size / oldWidth) - 5), labelTransparent.Font.Style);
 												if (labelTransparent.Font.Size < 8f)
 												{
 													labelTransparent.Font = new Font(labelTransparent.Font.Name, 8f, labelTransparent.Font.Style);
@@ -269,10 +262,10 @@ namespace RalsaLix.Forms
 									{
 										if (control4.GetType() != typeof(Label))
 										{
-											control4.Location = new Point(control4.Location.X + (int)((float)control4.Location.X * num13 / 100f), control4.Location.Y + (int)((float)control4.Location.Y * num14 / 100f));
+											control4.Location = new Point(control4.Location.X + (int)((float)control4.Location.X * widthChangePct / 100f), control4.Location.Y + (int)((float)control4.Location.Y * heightChangePct / 100f));
 											if (control4.Name != "BARCODE")
 											{
-												control4.Size = new Size(control4.Width + (int)((float)control4.Width * num13 / 100f), control4.Height + (int)((float)control4.Height * num14 / 100f));
+												control4.Size = new Size(control4.Width + (int)((float)control4.Width * widthChangePct / 100f), control4.Height + (int)((float)control4.Height * heightChangePct / 100f));
 											}
 											if (control4 is OrientAbleTextControls.OrientedTextLabel)
 											{
@@ -281,7 +274,7 @@ namespace RalsaLix.Forms
 											if (control4 is LabelTransparent && this.cmbTemplateType.SelectedIndex != 10)
 											{
 												LabelTransparent labelTransparent2 = (LabelTransparent)control4;
-												labelTransparent2.Font = new Font(labelTransparent2.Font.Name, (float)(Convert.ToInt32((float)((int)num9) * labelTransparent2.Font.Size / num11) - 5), labelTransparent2.Font.Style);
+												labelTransparent2.Font = new Font(labelTransparent2.Font.Name, (float)(Convert.ToInt32((float)((int)targetWidth) * labelTransparent2.Font.Size / oldWidth) - 5), labelTransparent2.Font.Style);
 												if (labelTransparent2.Font.Size < 8f)
 												{
 													labelTransparent2.Font = new Font(labelTransparent2.Font.Name, 8f, labelTransparent2.Font.Style);
@@ -317,12 +310,12 @@ namespace RalsaLix.Forms
 						this.panel3.Visible = false;
 						int width3 = this.panel2.Width;
 						int height3 = this.panel2.Height;
-						float num15 = 414f;
-						float num16 = 157f;
+						float targetWidth = 414f;
+						float targetHeight = 157f;
 						if (this.comboBox4.SelectedIndex == 0)
 						{
-							num15 = 329f;
-							num16 = 164f;
+							targetWidth = 329f;
+							targetHeight = 164f;
 							this.panel2.Size = new Size(329, 164);
 							this.panel2.Location = new Point(47, 17);
 							this.panel3.Location = new Point(47, 203);
@@ -330,42 +323,35 @@ namespace RalsaLix.Forms
 						}
 						else
 						{
-							num15 = 190f;
-							num16 = 273f;
+							targetWidth = 190f;
+							targetHeight = 273f;
 							this.panel2.Location = new Point(15, 51);
 							this.panel3.Location = new Point(219, 51);
 						}
-						float num17 = (float)width3;
-						float num18 = (float)height3;
-						if (num15 != num17 || num16 != num18)
+						float oldWidth = width3;
+						float oldHeight = height3;
+						if (targetWidth != oldWidth || targetHeight != oldHeight)
 						{
 							// Same percent scaling as the landscape branch. Example for landscape
 							// to portrait: width 414 to 190 gives about -54.1 and height 157 to
 							// 273 gives about +73.9, so the controls shrink in width and grow in
 							// height.
-							float num19 = (num15 - num17) * 100f / num17;
-							float num20 = (num16 - num18) * 100f / num18;
-							this.panel2.Height = Convert.ToInt32(num16);
-							this.panel2.Width = Convert.ToInt32(num15);
-							this.panel3.Height = Convert.ToInt32(num16);
-							this.panel3.Width = Convert.ToInt32(num15);
+							float widthChangePct = (targetWidth - oldWidth) * 100f / oldWidth;
+							float heightChangePct = (targetHeight - oldHeight) * 100f / oldHeight;
+							this.panel2.Height = Convert.ToInt32(targetHeight);
+							this.panel2.Width = Convert.ToInt32(targetWidth);
+							this.panel3.Height = Convert.ToInt32(targetHeight);
+							this.panel3.Width = Convert.ToInt32(targetWidth);
 							foreach (Control control5 in this.panel2.Controls)
 							{
 								try
 								{
 									if (control5.GetType() != typeof(Label))
 									{
-										Control target2 = control5;
-										int oldX2 = control5.Location.X;
-										Point location4 = control5.Location;
-										int num21 = oldX2 + (int)((float)location4.X * num19 / 100f);
-										Point location5 = control5.Location;
-										int oldY2 = location5.Y;
-										Point location6 = control5.Location;
-										target2.Location = new Point(num21, oldY2 + (int)((float)location6.Y * num20 / 100f));
+										control5.Location = new Point(control5.Location.X + (int)((float)control5.Location.X * widthChangePct / 100f), control5.Location.Y + (int)((float)control5.Location.Y * heightChangePct / 100f));
 										if (control5.Name != "BARCODE")
 										{
-											control5.Size = new Size(control5.Width + (int)((float)control5.Width * num19 / 100f), control5.Height + (int)((float)control5.Height * num20 / 100f));
+											control5.Size = new Size(control5.Width + (int)((float)control5.Width * widthChangePct / 100f), control5.Height + (int)((float)control5.Height * heightChangePct / 100f));
 										}
 										if (control5 is OrientAbleTextControls.OrientedTextLabel)
 										{
@@ -377,7 +363,7 @@ namespace RalsaLix.Forms
 											// In portrait the font changes by the width percent
 											// instead, truncated to whole points. Example: size 20
 											// with -54.1 gives 20 + (int)(-10.8) = 10.
-											labelTransparent3.Font = new Font(labelTransparent3.Font.Name, labelTransparent3.Font.Size + (int)(labelTransparent3.Font.Size * num19 / 100f), labelTransparent3.Font.Style);
+											labelTransparent3.Font = new Font(labelTransparent3.Font.Name, labelTransparent3.Font.Size + (int)(labelTransparent3.Font.Size * widthChangePct / 100f), labelTransparent3.Font.Style);
 											if (labelTransparent3.Font.Size < 8f)
 											{
 												labelTransparent3.Font = new Font(labelTransparent3.Font.Name, 8f, labelTransparent3.Font.Style);
@@ -397,18 +383,10 @@ namespace RalsaLix.Forms
 								{
 									if (control6.GetType() != typeof(Label))
 									{
-										Control target3 = control6;
-										Point location7 = control6.Location;
-										int num22 = location7.X;
-										Point location8 = control6.Location;
-										int num23 = num22 + (int)((float)location8.X * num19 / 100f);
-										Point location9 = control6.Location;
-										int num24 = location9.Y;
-										Point location10 = control6.Location;
-										target3.Location = new Point(num23, num24 + (int)((float)location10.Y * num20 / 100f));
+										control6.Location = new Point(control6.Location.X + (int)((float)control6.Location.X * widthChangePct / 100f), control6.Location.Y + (int)((float)control6.Location.Y * heightChangePct / 100f));
 										if (control6.Name != "BARCODE")
 										{
-											control6.Size = new Size(control6.Width + (int)((float)control6.Width * num19 / 100f), control6.Height + (int)((float)control6.Height * num20 / 100f));
+											control6.Size = new Size(control6.Width + (int)((float)control6.Width * widthChangePct / 100f), control6.Height + (int)((float)control6.Height * heightChangePct / 100f));
 										}
 										if (control6 is OrientAbleTextControls.OrientedTextLabel)
 										{
@@ -417,7 +395,7 @@ namespace RalsaLix.Forms
 										if (control6 is LabelTransparent && this.cmbTemplateType.SelectedIndex != 10)
 										{
 											LabelTransparent labelTransparent4 = (LabelTransparent)control6;
-											labelTransparent4.Font = new Font(labelTransparent4.Font.Name, labelTransparent4.Font.Size + (int)(labelTransparent4.Font.Size * num19 / 100f), labelTransparent4.Font.Style);
+											labelTransparent4.Font = new Font(labelTransparent4.Font.Name, labelTransparent4.Font.Size + (int)(labelTransparent4.Font.Size * widthChangePct / 100f), labelTransparent4.Font.Style);
 											if (labelTransparent4.Font.Size < 8f)
 											{
 												labelTransparent4.Font = new Font(labelTransparent4.Font.Name, 8f, labelTransparent4.Font.Style);
