@@ -1578,15 +1578,15 @@ namespace RalsaLix.Forms
 								try
 								{
 									FileInfo fileInfo = new FileInfo(_lblImage);
-									decimal num16 = fileInfo.Length;
+									decimal fileLength = fileInfo.Length;
 									// The byte length is divided by 1048576 to give mebibytes. For
 									// example, 3145728 bytes gives 3. The result goes through
 									// RemoveDecimal before it is compared with 6.
-									decimal num17 = num16 / 1048576m;
-									num17 = CursorTest.RemoveDecimal(num17);
+									decimal fileMb = fileLength / 1048576m;
+									fileMb = CursorTest.RemoveDecimal(fileMb);
 									// Files that come out above 6 after RemoveDecimal are skipped
 									// silently, and no photo control is created.
-									if (num17 <= 6m)
+									if (fileMb <= 6m)
 									{
 										Image image1 = Image.FromFile(_lblImage);
 										// Width and height are each capped at 500 on their own, so
@@ -1641,10 +1641,10 @@ namespace RalsaLix.Forms
 								try
 								{
 									FileInfo fileInfo2 = new FileInfo(_lblImageB);
-									decimal num18 = fileInfo2.Length;
-									decimal num19 = num18 / 1048576m;
-									num19 = CursorTest.RemoveDecimal(num19);
-									if (num19 <= 6m)
+									decimal fileLength = fileInfo2.Length;
+									decimal fileMb = fileLength / 1048576m;
+									fileMb = CursorTest.RemoveDecimal(fileMb);
+									if (fileMb <= 6m)
 									{
 										Image image2 = Image.FromFile(_lblImageB);
 										using (Image loaded = image2) image2 = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
@@ -1690,10 +1690,10 @@ namespace RalsaLix.Forms
 								try
 								{
 									FileInfo fileInfo3 = new FileInfo(_lblImage);
-									decimal num20 = fileInfo3.Length;
-									decimal num21 = num20 / 1048576m;
-									num21 = CursorTest.RemoveDecimal(num21);
-									if (num21 <= 6m)
+									decimal fileLength = fileInfo3.Length;
+									decimal fileMb = fileLength / 1048576m;
+									fileMb = CursorTest.RemoveDecimal(fileMb);
+									if (fileMb <= 6m)
 									{
 										Image image3 = Image.FromFile(_lblImage);
 										using (Image loaded = image3) image3 = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
@@ -1733,10 +1733,10 @@ namespace RalsaLix.Forms
 								try
 								{
 									FileInfo fileInfo4 = new FileInfo(_lblImageB);
-									decimal num22 = fileInfo4.Length;
-									decimal num23 = num22 / 1048576m;
-									num23 = CursorTest.RemoveDecimal(num23);
-									if (num23 <= 6m)
+									decimal fileLength = fileInfo4.Length;
+									decimal fileMb = fileLength / 1048576m;
+									fileMb = CursorTest.RemoveDecimal(fileMb);
+									if (fileMb <= 6m)
 									{
 										Image image4 = Image.FromFile(_lblImageB);
 										using (Image loaded = image4) image4 = new Bitmap(loaded, new Size(Math.Min(loaded.Width, 500), Math.Min(loaded.Height, 500)));
