@@ -50,6 +50,8 @@ namespace RalsaLix.Tests
                 var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && x.Modal);
                 object owner = f?.GetType().GetField("owner", Any)?.GetValue(f);
                 if (f == null || !(owner is CommonDialog || f is ListSelectionFromExcel || f.GetType().Name == "MessageBoxForm")) return;
+                // A workbook that cannot be read closes the sheet dialog from its Load: it is not answered.
+                if (f is ListSelectionFromExcel && f.DialogResult != DialogResult.None) return;
                 // Mono lists the folder on a worker thread that posts to the dialog: closing it before then kills the run.
                 if (Ui.Listing(f)) return;
                 timer.Stop();
