@@ -1,7 +1,7 @@
 // Stand-in for the outside control-cloning library (CtrlCloneTst.ControlFactory): copies a control through its
 // public settable properties, and keeps a copied control for a later paste of card elements. The copy is kept in
 // this process (not on the system clipboard), so copy and paste work within one running program.
-// Child controls are not copied: every caller clones the children it wants one by one (see MainForm.8.cs ResizePanel).
+// Child controls are not copied: every caller clones the children it wants one by one (see MainForm.PrintAndCopy.cs ResizePanel).
 using System.Reflection;
 using System.Windows.Forms;
 

@@ -1,5 +1,5 @@
 // Stand-in for the outside ruler control library (Lyquidity.UtilityLibrary.Controls.RulerControl): a control that
-// draws a ruler scale. Only the members and enum values the program uses are here (MainForm.4.cs sets them).
+// draws a ruler scale. Only the members and enum values the program uses are here (MainForm.Load.cs sets them).
 using System;
 using System.Drawing;
 using System.Windows.Forms;

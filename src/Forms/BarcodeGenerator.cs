@@ -8,14 +8,14 @@ namespace RalsaLix.Forms
     /// <summary>
     /// Dialog for the barcode element (the ShapeControl2 named "BARCODE") selected in the main designer. Load
     /// copies the properties set by the caller into the inputs; every change re-encodes the preview. OK
-    /// encodes the barcode as Print.2.cs does when it prints one (same sizes in millimetres, same label
+    /// encodes the barcode as Print.PrintPage.cs does when it prints one (same sizes in millimetres, same label
     /// height, same transparent-background handling) and stores the settings and the picture on
     /// MainForm's SelectedControl. Encoding, Rotate, Aligment and LabelLocation are stored as list indexes,
     /// so the lists below must keep the order of Print's barcode editor lists.
     /// </summary>
     public partial class BarcodeGenerator : Form
     {
-        /// <summary>The encoding names, matched by text in Print.2.cs, in list-index order.</summary>
+        /// <summary>The encoding names, matched by text in Print.PrintPage.cs, in list-index order.</summary>
         private static readonly string[] EncodingNames = { "UPC-A", "UPC-E", "UPC 2 Digit Ext.", "UPC 5 Digit Ext.", "EAN-13", "JAN-13", "EAN-8", "ITF-14", "Codabar", "PostNet", "Bookland/ISBN", "Code 11", "Code 39", "Code 39 Extended", "Code 93", "LOGMARS", "MSI", "Interleaved 2 of 5", "Standard 2 of 5", "Code 128", "Code 128-A", "Code 128-B", "Code 128-C", "Telepen", "FIM" };
 
         private static readonly TYPE[] EncodingTypes = { TYPE.UPCA, TYPE.UPCE, TYPE.UPC_SUPPLEMENTAL_2DIGIT, TYPE.UPC_SUPPLEMENTAL_5DIGIT, TYPE.EAN13, TYPE.JAN13, TYPE.EAN8, TYPE.ITF14, TYPE.Codabar, TYPE.PostNet, TYPE.BOOKLAND, TYPE.CODE11, TYPE.CODE39, TYPE.CODE39Extended, TYPE.CODE93, TYPE.LOGMARS, TYPE.MSI_Mod10, TYPE.Interleaved2of5, TYPE.Standard2of5, TYPE.CODE128, TYPE.CODE128A, TYPE.CODE128B, TYPE.CODE128C, TYPE.TELEPEN, TYPE.FIM };
