@@ -23,13 +23,14 @@ namespace RalsaLix
             {
                 flowLayoutCustomShape.AutoScroll = false;
                 flowLayoutCustomShape.AutoScroll = true;
+                // Every entry of the list replaces the buttons, so the old ones are released first.
+                DisposeCustomShapeButtons();
                 if (cmbCustomShapes.SelectedIndex == 0)
                 {
                     try
                     {
 
 
-                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 65; i < 86; i++)
@@ -59,7 +60,6 @@ namespace RalsaLix
                     {
 
 
-                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 33; i < 241; i++)
@@ -92,7 +92,6 @@ namespace RalsaLix
                     {
 
 
-                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 98; i < 121; i++)
@@ -121,7 +120,6 @@ namespace RalsaLix
                     {
 
 
-                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 97; i < 112; i++)
@@ -147,7 +145,6 @@ namespace RalsaLix
                     {
 
 
-                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 65; i < 123; i++)
@@ -176,7 +173,6 @@ namespace RalsaLix
                     {
 
 
-                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 65; i < 123; i++)
@@ -206,7 +202,6 @@ namespace RalsaLix
                     {
 
 
-                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 39; i < 75; i++)
@@ -233,7 +228,6 @@ namespace RalsaLix
                     {
 
 
-                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 65; i < 123; i++)
@@ -274,7 +268,6 @@ namespace RalsaLix
                     {
 
 
-                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 65; i < 105; i++)
@@ -304,7 +297,6 @@ namespace RalsaLix
 
 
 
-                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 33; i < 256; i++)
@@ -336,7 +328,6 @@ namespace RalsaLix
                     {
 
 
-                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 33; i < 256; i++)
@@ -368,7 +359,6 @@ namespace RalsaLix
                     {
 
 
-                        DisposeCustomShapeButtons();
                         flowLayoutCustomShape.Controls.Clear();
                         flowLayoutCustomShape.Visible = true;
                         for (int i = 33; i < 250; i++)
