@@ -35,7 +35,7 @@ namespace RalsaLix
                     this.intSave = 1;
                     using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                     {
-                        BinaryFormatter binaryFormatter = new BinaryFormatter();
+                        BinaryFormatter binaryFormatter = new BinaryFormatter { Binder = new DesignFileBinder() };
                         List<Class2> items = (List<Class2>)binaryFormatter.Deserialize(fileStream);
                         foreach (Class2 item in items)
                         {

@@ -34,7 +34,7 @@ namespace RalsaLix
 
                 using (FileStream fs = new FileStream(path2, FileMode.Open, FileAccess.Read))
                 {
-                    BinaryFormatter formatter = new BinaryFormatter();
+                    BinaryFormatter formatter = new BinaryFormatter { Binder = new DesignFileBinder() };
 
                     List<Class2> myObjects = (List<Class2>)formatter.Deserialize(fs);
 

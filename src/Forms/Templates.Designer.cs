@@ -81,7 +81,7 @@ namespace RalsaLix.Forms
             {
                 using (FileStream fs = new FileStream(img1, FileMode.Open, FileAccess.Read))
                 {
-                 BinaryFormatter bf = new BinaryFormatter();
+                 BinaryFormatter bf = new BinaryFormatter { Binder = new DesignFileBinder() };
                  List<Class2> cls = (List<Class2>)bf.Deserialize(fs);
             
                     foreach (Class2 sh in cls)

@@ -55,7 +55,7 @@ namespace RalsaLix.Forms
 			int tempCardWidth = 0;
 			int tempCardHeight = 0;
 			FileStream serializationStream = new FileStream(img1, FileMode.Open, FileAccess.Read);
-			List<Class2> list = (List<Class2>)new BinaryFormatter().Deserialize(serializationStream);
+			List<Class2> list = (List<Class2>)new BinaryFormatter { Binder = new DesignFileBinder() }.Deserialize(serializationStream);
 			foreach (Class2 item in list)
 			{
 				if (item.Name == "panel2")
