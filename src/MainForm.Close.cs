@@ -25,8 +25,9 @@ namespace RalsaLix
         private void tsmiClose2(object sender, EventArgs e)
         {
             
-            // Any exception thrown while saving or resetting ends up in the empty catch below, so
-            // the workspace is left as it was at that point.
+            // Any exception thrown while saving or resetting is shown by the catch below, which
+            // puts the zoom back; the workspace is left as it was at that point.
+            int previousIndex = comboBox1.SelectedIndex;
             try
             {
                 obj.Remove();
@@ -317,8 +318,8 @@ namespace RalsaLix
                                     // The whole list is written as a single BinaryFormatter object
                                     // graph. Everything reachable from Class2, including images,
                                     // fonts and the data table, must be serializable, or Serialize
-                                    // throws and the catch below abandons both the reset and the
-                                    // zoom restore.
+                                    // throws and the catch below abandons the reset, puts the zoom
+                                    // back and shows the error.
                                     bf2.Serialize(fs2, b);
                                     fs2.Close();
                                     fs2.Dispose();
@@ -631,8 +632,10 @@ namespace RalsaLix
                     splitContainer2Left.Width = 284;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                comboBox1.SelectedIndex = previousIndex;
+                MessageBox.Show(ex.Message, "ELTETIX Business Card Maker (Demo)", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion

@@ -31,8 +31,9 @@ namespace RalsaLix
         /// </summary>
         private void mainClose(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            // The outer catch shows any exception raised while saving or cleaning up and cancels
-            // the close, so the window stays open and the user can try saving again.
+            // The outer catch shows any exception raised while saving or cleaning up, puts the zoom
+            // back and cancels the close, so the window stays open and the user can try saving again.
+            int previousIndex = comboBox1.SelectedIndex;
             try
             {
 
@@ -841,6 +842,7 @@ namespace RalsaLix
             }
             catch (Exception ex)
             {
+                comboBox1.SelectedIndex = previousIndex;
                 System.Windows.Forms.MessageBox.Show(ex.Message, "ELTETIX Business Card Maker (Demo)", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 e.Cancel = true;
             }

@@ -25,6 +25,7 @@ namespace RalsaLix
         /// </summary>
         private void exitToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
         {
+            int previousIndex = comboBox1.SelectedIndex;
             try
             {
                 if ((intSave == 0))
@@ -306,8 +307,8 @@ namespace RalsaLix
                                     GC.Collect();
                                     disposeDataset();
                                     // The user's zoom choice is restored. If an exception is
-                                    // thrown between the stash and this line, the combo stays at
-                                    // index 3.
+                                    // thrown between the stash and this line, the outer catch
+                                    // restores it.
                                     comboBox1.SelectedIndex = indexCount;
                                 }
                                 // The card panels are disposed only after the save finishes,
@@ -734,6 +735,7 @@ namespace RalsaLix
             }
             catch (System.Exception ex)
             {
+                comboBox1.SelectedIndex = previousIndex;
                 System.Windows.Forms.MessageBox.Show(ex.Message, "ELTETIX Business Card Maker (Demo)", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 return;
             }

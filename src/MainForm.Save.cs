@@ -25,6 +25,7 @@ namespace RalsaLix
         /// </summary>
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            int previousIndex = comboBox1.SelectedIndex;
             try
             {
                 // Dataset resources are released before the controls are read. They are released
@@ -366,7 +367,8 @@ namespace RalsaLix
             catch (Exception ex)
             {
                 // Any failure, whether from the dialog, file access or serialization, is shown
-                // only as a message. The zoom index is not restored on this path.
+                // as a message after the zoom index is put back.
+                comboBox1.SelectedIndex = previousIndex;
                 MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }

@@ -82,6 +82,15 @@ namespace RalsaLix.Tests
             {
                 var form = Ui.NewCard();
                 Ui.Click(form, "tsmiText1_Click");
+                // Saving back to a card whose folder is gone fails: Yes shows the error and the card stays.
+                string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+                Ui.FileDialog(Path.Combine(folder, "card.bzm"), () => Ui.Click(form, "saveAsToolStripMenuItem_Click"));
+                Directory.Delete(folder, true);
+                int boxes = 0;
+                Ui.Answer(f => true, f => { boxes++; Ui.All(f).OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes" || b.Text == "OK").PerformClick(); },
+                    () => Ui.Call(form, "tsmiClose2", form, System.EventArgs.Empty));
+                Assert.Equal(2, boxes);
+                Assert.True(form.panel2.Visible);
                 Ui.FileDialog(null, () => Ui.Call(form, "tsmiClose2", form, System.EventArgs.Empty));
                 Assert.False(form.panel2.Visible || form.panel3.Visible);
                 Assert.Empty(form.panel2.Controls.OfType<LabelTransparent>());
