@@ -12,6 +12,8 @@ namespace RalsaLix.Class_Folder
 
         public static Boolean ImportExcelOnRange(string filename, DataGridView view,string from,string to,int x)
         {
+          EX.Application excel = null;
+          EX.Workbook wb = null;
          try
             {
           // The list is cleared so that sheet names from an earlier import do not pile up. Only
@@ -20,9 +22,9 @@ namespace RalsaLix.Class_Folder
           {
              myCollection.Clear();
           }
-          EX.Application excel = new EX.ApplicationClass();
+          excel = new EX.ApplicationClass();
           // The third argument opens the workbook read-only.
-          EX.Workbook wb = excel.Workbooks.Open(filename, 0, true, 5, "", "",true, EX.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
+          wb = excel.Workbooks.Open(filename, 0, true, 5, "", "",true, EX.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
 			EX.Worksheet sheet1 = (EX.Worksheet)wb.Worksheets[x];
 			EX.Range d = sheet1.UsedRange;
 			view.Columns.Add("Column 1", "Column 1");
@@ -42,7 +44,9 @@ namespace RalsaLix.Class_Folder
 			}
 			catch 
 			{
-			  // Any failure during opening or copying is reported only as false.
+			  // Any failure during opening or copying is reported as false, after the workbook
+			  // and Excel that were opened are closed and released.
+			  CloseExcel(excel, wb);
 			  return false;
 			}
         }
@@ -57,6 +61,16 @@ namespace RalsaLix.Class_Folder
 		 return usedrangeCount;
 		}
 		
+	/// <summary>
+	/// Closes the workbook unsaved and quits Excel after a failed import, so no hidden Excel
+	/// process is left running.
+	/// </summary>
+	private static void CloseExcel(EX.Application excel, EX.Workbook wb)
+	{
+		if (wb != null) { wb.Close(false, null, null); ReleaseObject(wb); }
+		if (excel != null) { excel.Quit(); ReleaseObject(excel); }
+	}
+
 	/// <summary>
 	/// Releasing the COM wrapper and then forcing a collection lets the office process exit after
 	/// Quit.
@@ -76,6 +90,8 @@ namespace RalsaLix.Class_Folder
 
 	public static Boolean ImportExcelOnRange2(string filename, DataGridView view,string from,string to,int x)
         {
+          EX.Application excel = null;
+          EX.Workbook wb = null;
          try
             {
           if(myCollection!=null)
@@ -83,8 +99,8 @@ namespace RalsaLix.Class_Folder
              myCollection.Clear();
           }
           EX.Worksheet sheet11;
-          EX.Application excel = new EX.ApplicationClass();
-            EX.Workbook wb = excel.Workbooks.Open(filename, 0, true, 5, "", "",true, EX.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
+          excel = new EX.ApplicationClass();
+            wb = excel.Workbooks.Open(filename, 0, true, 5, "", "",true, EX.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
 			EX.Worksheet sheet1 = (EX.Worksheet)wb.Worksheets[x];
 			EX.Range d = sheet1.UsedRange;
 			// This counts cells, not rows. For example, 10 rows by 4 columns gives 40.
@@ -137,17 +153,20 @@ namespace RalsaLix.Class_Folder
 			}
 			catch
 			{
+			  CloseExcel(excel, wb);
 			  return false;
 			}
         }
         
         public static Boolean ImportExcelOnRange(string filename,int x)
         {
+          EX.Application excel = null;
+          EX.Workbook wb = null;
          try
             {
           
-          EX.Application excel = new EX.ApplicationClass();
-          EX.Workbook wb = excel.Workbooks.Open(filename, 0, true, 5, "", "",true, EX.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
+          excel = new EX.ApplicationClass();
+          wb = excel.Workbooks.Open(filename, 0, true, 5, "", "",true, EX.XlPlatform.xlWindows, "\t", false, false, 0, true, 1, 0);
 			EX.Worksheet sheet1 = (EX.Worksheet)wb.Worksheets[x];
 			EX.Range d = sheet1.UsedRange;
 			// The count is read before the workbook is closed, because the range cannot be queried
@@ -171,6 +190,7 @@ namespace RalsaLix.Class_Folder
 			}
 			catch 
 			{
+			  CloseExcel(excel, wb);
 			  return false;
 			}
         }
